@@ -1,0 +1,265 @@
+namespace App
+{
+	public class BrowserControl : System.Windows.Forms.WebBrowser
+	{
+		public BrowserControl()
+		{
+		}
+		[System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
+		protected override void CreateSink()
+		{
+			base.CreateSink();
+			this.eventSink = new App.BrowserControl.DocumentEventSink(this);
+			// The base sink must be created first, because ActiveXInstance has to exist before a
+			// connection point can be advised on it.
+			this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ActiveXInstance, this.eventSink, typeof(App.IBrowserEvents));
+		}
+		[System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
+		protected override void DetachSink()
+		{
+			// This disconnects the connection point before the base tears down the control, so the
+			// COM object stops calling into the sink. A null cookie means no connection was made,
+			// and the step is skipped.
+			if (this.cookie != null) {
+				this.cookie.Disconnect();
+				this.cookie = null;
+			}
+			base.DetachSink();
+		}
+		public void AddNavigateHandler(App.NavigateEventHandler value)
+		{
+			App.NavigateEventHandler current = this.navigateHandler;
+			App.NavigateEventHandler previous;
+			// This is a lock-free add. If another thread swapped the field between the read and
+			// the CompareExchange, the loop retries against the newer delegate, so no concurrent
+			// subscription is lost.
+			do {
+				previous = current;
+				App.NavigateEventHandler combined = (App.NavigateEventHandler)System.Delegate.Combine(previous, value);
+				current = System.Threading.Interlocked.CompareExchange<App.NavigateEventHandler>(ref this.navigateHandler, combined, previous);
+			}
+			while (current != previous);
+		}
+		public void RemoveNavigateHandler(App.NavigateEventHandler value)
+		{
+			App.NavigateEventHandler current = this.navigateHandler;
+			App.NavigateEventHandler previous;
+			do {
+				previous = current;
+				// Removing a handler that was never added returns the same delegate, so the field
+				// stays unchanged.
+				App.NavigateEventHandler remaining = (App.NavigateEventHandler)System.Delegate.Remove(previous, value);
+				current = System.Threading.Interlocked.CompareExchange<App.NavigateEventHandler>(ref this.navigateHandler, remaining, previous);
+			}
+			while (current != previous);
+		}
+		protected virtual void OnNavigate(App.NavigationEventArgs e)
+		{
+			if (this.navigateHandler != null) {
+				this.navigateHandler(this, e);
+			}
+		}
+		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+		private App.BrowserControl.DocumentEventSink eventSink;
+		private App.NavigateEventHandler navigateHandler;
+		private class DocumentEventSink : System.Runtime.InteropServices.StandardOleMarshalObject, App.IBrowserEvents
+		{
+			public DocumentEventSink(App.BrowserControl owner)
+			{
+				this.owner = owner;
+			}
+			public void BeforeNavigate(object browser, ref object url, ref object frame, ref object statusCode, ref bool cancel)
+			{
+				// The COM variants must hold a string, a string and a boxed int. Any other content
+				// makes the cast or unbox throw InvalidCastException inside the COM callback.
+				this.owner.OnNavigate(new App.NavigationEventArgs((string)url, (string)frame, (int)statusCode, cancel));
+			}
+			private App.BrowserControl owner;
+		}
+	}
+	public class NavigationEventArgs : System.EventArgs
+	{
+		public NavigationEventArgs(string url, string targetFrame, int flags, bool cancel)
+		{
+			this.url = url;
+			this.targetFrame = targetFrame;
+			this.flags = flags;
+			this.cancel = cancel;
+		}
+		public string Url
+		{
+			get { return this.url; }
+			set { this.url = value; }
+		}
+		public string TargetFrame
+		{
+			get { return this.targetFrame; }
+			set { this.targetFrame = value; }
+		}
+		public int Flags
+		{
+			get { return this.flags; }
+			set { this.flags = value; }
+		}
+		public bool Cancel
+		{
+			get { return this.cancel; }
+			set { this.cancel = value; }
+		}
+		private string url;
+		private string targetFrame;
+		private int flags;
+		private bool cancel;
+	}
+	/// <summary>
+	/// Connecting, Requesting and Waiting share the value 256, so ToString and Enum parsing cannot
+	/// tell them apart. Idle is 0.
+	/// </summary>
+	public enum PageState
+	{
+		Unknown = -1,
+		Idle,
+		Connecting = 256,
+		Requesting = 256,
+		Waiting = 256,
+		Parsing = 512,
+		Rendering = 1024,
+		/// <summary>
+		/// 1280 is 1024 + 256, and Aborted (1793) is Stopped + 1.
+		/// </summary>
+		Interactive = 1280,
+		Finished = 1536,
+		Stopped = 1792,
+		Aborted = 1793
+	}
+	public enum ItemKind
+	{
+		Slot0,
+		Slot1,
+		Slot2,
+		Slot3,
+		Slot4,
+		Slot5,
+		Slot6,
+		Slot7,
+		Slot8,
+		Slot9,
+		Slot10,
+		Slot11,
+		Slot12,
+		Slot13,
+		Slot14,
+		Slot15,
+		Slot16,
+		Slot17,
+		Slot18,
+		Slot19,
+		Slot20,
+		Slot21,
+		Slot22,
+		Slot23,
+		Slot24,
+		Slot25,
+		Slot26,
+		Slot27,
+		Slot28,
+		Slot29,
+		Slot30,
+		Slot31,
+		Slot32,
+		Slot33,
+		Slot34,
+		Slot35,
+		Slot36
+	}
+	public enum FlagState
+	{
+		Off,
+		On
+	}
+	/// <summary>
+	/// The values -1, 0 and 1 match the sign of a comparison result.
+	/// </summary>
+	public enum SortOrder
+	{
+		Descending = -1,
+		None,
+		Ascending
+	}
+	public enum HttpStatus
+	{
+		Ok = 200,
+		NoContent = 204,
+		BadRequest = 400,
+		Unauthorized = 401,
+		Forbidden = 403,
+		NotFound = 404,
+		ServerError = 500,
+		GatewayError = 520,
+		Status600 = 600,
+		Status601 = 601,
+		Status605 = 605,
+		Status606 = 606,
+		Status607 = 607,
+		Status700 = 700,
+		Status701 = 701,
+		Status702 = 702,
+		Status703 = 703,
+		Status704 = 704,
+		Status705 = 705,
+		Status706 = 706,
+		Status707 = 707,
+		Status800 = 800,
+		Status801 = 801,
+		Status802 = 802,
+		Status810 = 810,
+		Status811 = 811,
+		Status812 = 812,
+		Status813 = 813,
+		Status814 = 814,
+		Status815 = 815,
+		Status820 = 820,
+		Status900 = 900,
+		Status901 = 901,
+		Status999 = 999
+	}
+	/// <summary>
+	/// Values run from 0 to 7 in rising severity, so reordering the members changes every threshold
+	/// comparison.
+	/// </summary>
+	public enum Severity
+	{
+		Trace,
+		Debug,
+		Info,
+		Notice,
+		Warning,
+		Error,
+		Critical,
+		Fatal
+	}
+	public enum ToggleMode
+	{
+		Disabled,
+		Enabled
+	}
+	public enum Direction
+	{
+		Forward,
+		Backward
+	}
+	[System.Runtime.InteropServices.ComImport]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[System.Runtime.InteropServices.Guid("34A715A0-6587-11D0-924A-0020AFC7AC4D")]
+	public interface IBrowserEvents
+	{
+		/// <summary>
+		/// Dispatch id 271 on the interface with this GUID is the only member the sink handles.
+		/// Other events from the same interface reach no code here.
+		/// </summary>
+		[System.Runtime.InteropServices.DispId(271)]
+		void BeforeNavigate([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object browser, [System.Runtime.InteropServices.In] ref object url, [System.Runtime.InteropServices.In] ref object frame, [System.Runtime.InteropServices.In] ref object statusCode, [System.Runtime.InteropServices.Out, System.Runtime.InteropServices.In] ref bool cancel);
+	}
+	public delegate void NavigateEventHandler(object sender, App.NavigationEventArgs e);
+}

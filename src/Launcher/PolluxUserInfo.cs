@@ -1,0 +1,51 @@
+using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
+using App;
+
+namespace Launcher
+{
+    [DataContract]
+    public class PolluxUserInfo
+    {
+        [DataMember(Name = "UserID")]
+        public string UserId;
+
+        public PolluxUserInfo()
+        {
+            UserId = "";
+        }
+        /// <summary>
+        /// ユーザーIDの取得.
+        /// </summary>
+        public bool TryLoadUserId(string address, bool option)
+        {
+            // Cleared first so any failure path leaves UserId empty.
+            UserId = "";
+            string xmlString = HttpExchange.lf(address, option);
+            if (xmlString == null) {
+                return false;
+            }
+            // A JSON reply is tried first; the pattern search below runs only if deserialization
+            // returns null.
+            PolluxUserInfo obj = JsonStore<PolluxUserInfo>.Deserialize(xmlString);
+            if (obj != null) {
+                UserId = obj.UserId;
+                return true;
+            }
+            // The fallback expects "UserID:", optional spaces or tabs, then digits, an underscore
+            // and digits. Case is ignored.
+            var match = (new
+                Regex(@"(UserID:)[\t ]*[0-9]+_[0-9]+",
+                      RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                .Matches(xmlString);
+            foreach (Match m in match) {
+                int pos = m.Value.IndexOf(":");
+                // Only the first match is used. Any spaces or tabs after the colon are kept in the
+                // id.
+                UserId = m.Value.Substring(pos + 1);
+                return true;
+            }
+            return false;
+        }
+    }
+}
