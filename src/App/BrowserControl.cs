@@ -112,79 +112,75 @@ namespace App
 		private bool cancel;
 	}
 	/// <summary>
-	/// Connecting, Requesting and Waiting share the value 256, so ToString and Enum parsing cannot
-	/// tell them apart. Idle is 0.
+	/// The mouse input stored beside a key; None is 0.
 	/// </summary>
 	public enum PageState
 	{
-		Unknown = -1,
-		Idle,
-		Connecting = 256,
-		Requesting = 256,
-		Waiting = 256,
-		Parsing = 512,
-		Rendering = 1024,
+		None,
+		MouseLeft = 256,
+		MouseRight = 512,
+		MouseMiddle = 1024,
 		/// <summary>
-		/// 1280 is 1024 + 256, and Aborted (1793) is Stopped + 1.
+		/// 1280 is 1024 + 256, and WheelDown (1793) is WheelUp + 1.
 		/// </summary>
-		Interactive = 1280,
-		Finished = 1536,
-		Stopped = 1792,
-		Aborted = 1793
+		MouseX1 = 1280,
+		MouseX2 = 1536,
+		WheelUp = 1792,
+		WheelDown = 1793
 	}
 	public enum ItemKind
 	{
-		Slot0,
-		Slot1,
-		Slot2,
-		Slot3,
-		Slot4,
-		Slot5,
-		Slot6,
-		Slot7,
-		Slot8,
-		Slot9,
-		Slot10,
-		Slot11,
-		Slot12,
-		Slot13,
-		Slot14,
-		Slot15,
-		Slot16,
-		Slot17,
-		Slot18,
-		Slot19,
-		Slot20,
-		Slot21,
-		Slot22,
-		Slot23,
-		Slot24,
-		Slot25,
-		Slot26,
-		Slot27,
-		Slot28,
-		Slot29,
-		Slot30,
-		Slot31,
-		Slot32,
-		Slot33,
-		Slot34,
-		Slot35,
-		Slot36
+		MoveLeft,
+		MoveFront,
+		MoveRight,
+		MoveBack,
+		Action,
+		SuperAction,
+		SkillA,
+		SkillB,
+		SkillY,
+		ChangeSkill,
+		ChangeSkillA1,
+		ChangeSkillA2,
+		ChangeSkillA3,
+		ChangeSkillB1,
+		ChangeSkillB2,
+		ChangeSkillB3,
+		ChangeSkillY1,
+		ChangeSkillY2,
+		ChangeSkillY3,
+		GuardShot,
+		SpAction,
+		CameraZoomIn,
+		CameraZoomOut,
+		CameraReset,
+		GameMenu,
+		MapMenu,
+		VoiceMacro,
+		VoiceMacroTop,
+		VoiceMacroLeft,
+		VoiceMacroRight,
+		VoiceMacroBottom,
+		BatteryShot,
+		BatteryReload,
+		BatteryChange,
+		SkillChangeMouse,
+		TeamSkillJoin,
+		Max
 	}
 	public enum FlagState
 	{
-		Off,
+		None,
 		On
 	}
 	/// <summary>
-	/// The values -1, 0 and 1 match the sign of a comparison result.
+	/// The control mode; kUnknown (-1) marks an options file that had no ControlMode.
 	/// </summary>
 	public enum SortOrder
 	{
-		Descending = -1,
-		None,
-		Ascending
+		kUnknown = -1,
+		kStandard,
+		kCross
 	}
 	public enum HttpStatus
 	{
@@ -196,10 +192,10 @@ namespace App
 		NotFound = 404,
 		ServerError = 500,
 		GatewayError = 520,
-		Status600 = 600,
-		Status601 = 601,
-		Status605 = 605,
-		Status606 = 606,
+		POST_HEWPLUSIX_USERINFO_DEVICE_ID_ERROR = 600,
+		POST_HEWPLUSIX_USERINFO_DEVICE_STATUS_ERROR = 601,
+		POST_HEWPLUSIX_USERINFO_USER_NO_USE_OR_SESSION_ERROR = 605,
+		POST_HEWPLUSIX_USERINFO_USER_NO_BATTLE_LICENCE_ERROR = 606,
 		Status607 = 607,
 		Status700 = 700,
 		Status701 = 701,
@@ -240,8 +236,8 @@ namespace App
 	}
 	public enum ToggleMode
 	{
-		Disabled,
-		Enabled
+		kVertical,
+		kReverse
 	}
 	public enum Direction
 	{

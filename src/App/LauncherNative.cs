@@ -560,7 +560,7 @@ namespace App
             {
                 // A missing helper DLL is fatal: show the message and exit with the
                 // DllNotFoundException HRESULT. The return only satisfies the compiler.
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -574,7 +574,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -588,7 +588,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -602,7 +602,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -617,7 +617,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -645,7 +645,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
             }
 
@@ -662,7 +662,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return 0;
             }
@@ -681,7 +681,7 @@ namespace App
             }
 			catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
             }
             folder = "";
@@ -702,7 +702,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
             }
             // path stays unchanged on failure.
@@ -717,7 +717,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -731,7 +731,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -745,7 +745,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return 0;
             }
@@ -761,7 +761,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -775,7 +775,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
                 return false;
             }
@@ -794,7 +794,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
             }
 
@@ -815,7 +815,7 @@ namespace App
             }
             catch (DllNotFoundException e)
             {
-                MessageBox2.afb(e.Message, Launcher.Properties.Resources.kErrorTitle);
+                MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
                 System.Environment.Exit(LauncherNative.HResultFail);
             }
             languages = "";

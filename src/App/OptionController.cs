@@ -184,7 +184,7 @@ namespace App
                 // ControlMode is forced to kUnknown at the start of deserialization, so it is
                 // still kUnknown here whenever the file had no ControlMode entry.
                 LauncherLog.LogInfo("OptionCtrl.LoadFrom: control mode is kUnknown, prompting for a control system.");
-                DialogResult result = MessageBox2.afc(Launcher.Properties.Resources.XXXXX00275, Launcher.Properties.Resources.kApplicationName, MessageBoxButtons.YesNo);
+                DialogResult result = MessageBox2.Show(Launcher.Properties.Resources.XXXXX00275, Launcher.Properties.Resources.kApplicationName, MessageBoxButtons.YesNo);
                 LauncherLog.LogInfo("OptionCtrl.LoadFrom: prompt answered " + result.ToString() + ".");
                 if (DialogResult.Yes == result) {
                     // Yes means the standard scheme, and only that answer discards the saved keys
@@ -236,6 +236,14 @@ namespace App
         public bool ExportOptions(string destination)
         {
             return JsonStore<OptionInfo>.SaveToPath(destination, optionInfo);
+        }
+
+        /// <summary>
+        /// The whole options as JSON, handed to the game when it starts.
+        /// </summary>
+        public string SerializeOptions()
+        {
+            return JsonStore<OptionInfo>.Serialize(optionInfo);
         }
         #endregion
     }

@@ -116,7 +116,7 @@ namespace App
             // A zero timeout means the check never waits; if another instance holds the mutex,
             // this one only shows a message and stops.
             if (!launcherMutex.WaitOne(0, false)) {
-                MessageBox2.afb(Resources.XXXXX00194,
+                MessageBox2.Show(Resources.XXXXX00194,
                     Resources.kErrorTitle);
             }
             else {
@@ -125,26 +125,26 @@ namespace App
 
                 // スタートアップ
                 if (!IsSupportedOs()) {             // OSのバージョンチェック
-                    MessageBox2.afb(Resources.XXXXX00239, Resources.kErrorTitle);
+                    MessageBox2.Show(Resources.XXXXX00239, Resources.kErrorTitle);
                 }
                 else if (!LauncherNative.IsSteamRunning()) {
-                    MessageBox2.afb(Resources.XXXXX00196, Resources.kErrorTitle);
+                    MessageBox2.Show(Resources.XXXXX00196, Resources.kErrorTitle);
                 }
                 else if (!LauncherNative.InitSteamApi()) {
-                    MessageBox2.afb(Resources.XXXXX00023, Resources.kErrorTitle);
+                    MessageBox2.Show(Resources.XXXXX00023, Resources.kErrorTitle);
                 }
                 else {
                     // Steam may relaunch the game through its client here; the result of this call
                     // is not checked.
                     LauncherNative.RestartAppIfNecessary(uint.Parse(Resources.kSteamGameID));
                     if (!LauncherNative.IsLoggedOn()) {
-                        MessageBox2.afb(Resources.XXXXX00023, Resources.kErrorTitle);
+                        MessageBox2.Show(Resources.XXXXX00023, Resources.kErrorTitle);
                     }
                     else {
                         string language;
                         // Steam言語の取得に失敗した場合はエラーにする
                         if (!LauncherNative.TryGetGameLanguage(out language)) {
-                            MessageBox2.afb(Resources.XXXXX00023, Resources.kErrorTitle);
+                            MessageBox2.Show(Resources.XXXXX00023, Resources.kErrorTitle);
                         }
                         else {
                             // A language missing from the table leaves the current culture
@@ -191,7 +191,7 @@ namespace App
             }
             catch (Exception x)
             {
-                MessageBox2.afb(x.Message, Resources.kErrorTitle);
+                MessageBox2.Show(x.Message, Resources.kErrorTitle);
                 return false;
             }
             return true;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -14,7 +15,7 @@ namespace App
     /// </summary>
     public static class UpdateChecker
     {
-        private const string SigningKey = "YOUR_SIGNING_KEY";
+        internal const string SigningKey = "YOUR_SIGNING_KEY";
 
         private const string VersionUrl = "https://api.launcher-gate.example/discord/launcher/version.php";
 
@@ -94,7 +95,7 @@ namespace App
 
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(VersionUrl + "?v=" + Uri.EscapeDataString(LauncherVersion));
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create((ConfigurationManager.AppSettings["VersionUrl"] ?? VersionUrl) + "?v=" + Uri.EscapeDataString(LauncherVersion));
                 request.Method = "GET";
                 request.UserAgent = "HappyWarsLauncher-Gate/1.0";
                 // The same 4000 ms limit applies to both the connect/response wait and each stream

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Security;  
 using System.Security.Permissions;
 using System.Security.Cryptography; 
-using WebBrowserExtensibility;
+using App;
 
 namespace Launcher
 {
@@ -16,14 +16,14 @@ namespace Launcher
 		/// The embedded browser; it is created in the constructor but only becomes visible on a
 		/// form once AddTo runs.
 		/// </summary>
-		WebBrowserExtensibility.WebBrowser2 viewer_; //!< ブラウザ制御クラス.
+		App.BrowserControl viewer_; //!< ブラウザ制御クラス.
 		
 		/// <summary>
 		/// ブラウザドキュメント管理クラスのコンストラクタ.
 		/// </summary>
 		public BrowzDoc()
 		{
-			viewer_ = new WebBrowser2();	
+			viewer_ = new BrowserControl();	
 		}
 		
 		/// <summary>
@@ -51,7 +51,7 @@ namespace Launcher
 			viewer_.Navigated +=new WebBrowserNavigatedEventHandler(OnWebBrowserNavigatedEventHandler);
 			viewer_.Navigating +=new WebBrowserNavigatingEventHandler(OnWebBrowserNavigatingEventHandler);
 
-			viewer_.NavigateError += new WebBrowserNavigateErrorEventHandler(OnWebBrowserNavigateError);
+			viewer_.AddNavigateHandler(new App.NavigateEventHandler(OnWebBrowserNavigateError));
 
 			// The browser has to be added before the placeholder is hidden, or that area of the
 			// form is left blank.
@@ -117,7 +117,7 @@ namespace Launcher
 		/// <summary>
 		/// WEBページ表示失敗時のイベントハンドラ.
 		/// </summary>
-		private void OnWebBrowserNavigateError(Object sender, WebBrowserNavigateErrorEventArgs e)
+		private void OnWebBrowserNavigateError(Object sender, NavigationEventArgs e)
 		{			
 		}
 	}

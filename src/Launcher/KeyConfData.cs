@@ -162,42 +162,42 @@ namespace Launcher
 			// guard shot and camera reset entries.
 			var btn_conf = new Dictionary<ItemKind, int>
 		{
-			{ItemKind.MOVE_FORWARD,('W')},			// 前
-			{ItemKind.MOVE_BACK,('S')},				// 後
-			{ItemKind.MOVE_LEFT,('A')},				// 左
-			{ItemKind.MOVE_RIGHT,('D')},			// 右
-			{ItemKind.ACTION,(256)},
-			{ItemKind.SUPER_ACTION,('F')},
-			{ItemKind.SKILL_A,('3')},
-			{ItemKind.SKILL_B,('2')},
-			{ItemKind.SKILL_Y,('1')},
-			{ItemKind.SKILL_CHANGE,(160)},		// 左SHIFT
-			{ItemKind.SKILL_A_1,(97)},				// テンキー1
-			{ItemKind.SKILL_A_2,(98)},				// テンキー2
-			{ItemKind.SKILL_A_3,(99)},				// テンキー3
-			{ItemKind.SKILL_B_1,(100)},				// テンキー4
-			{ItemKind.SKILL_B_2,(101)},				// テンキー5
-			{ItemKind.SKILL_B_3,(102)},				// テンキー6
-			{ItemKind.SKILL_Y_1,(103)},				// テンキー7
-			{ItemKind.SKILL_Y_2,(104)},				// テンキー8
-			{ItemKind.SKILL_Y_3,(105)},				// テンキー9
-			{ItemKind.GUARD_SHOT,(512)},
-			{ItemKind.SP_ACTION,('E')},
-			{ItemKind.CAMERA_ZOOM_IN,(34)},			// PageDown
-			{ItemKind.CAMERA_ZOOM_OUT,(33)},			// PageUp
-			{ItemKind.CAMERA_RESET,(1024)},
-			{ItemKind.GAME_MENU,(27)},			// ESC
-			{ItemKind.MAP_MENU,('M')},
-			{ItemKind.BTNONLY_TEAM_SKILL,(0)},
-			{ItemKind.VOICE_MACRO,('V')},				// ボイスマクロ
-			{ItemKind.VOICE_MACRO_TOP,(112)},		// F1
-			{ItemKind.VOICE_MACRO_LEFT,(113)},		// F2
-			{ItemKind.VOICE_MACRO_RIGHT,(114)},		// F3
-			{ItemKind.VOICE_MACRO_BOTTOM,(115)},	// F4
-			{ItemKind.BTNONLY_BATTERY_SHOT,(256)},
-			{ItemKind.BTNONLY_BATTERY_RELOAD,('R')},
-			{ItemKind.BTNONLY_BATTERY_CHANGE,('C')},
-			{ItemKind.BTNONLY_SKILL_CHANGE,(32)},	// スペース
+			{ItemKind.MoveFront,('W')},			// 前
+			{ItemKind.MoveBack,('S')},				// 後
+			{ItemKind.MoveLeft,('A')},				// 左
+			{ItemKind.MoveRight,('D')},			// 右
+			{ItemKind.Action,(256)},
+			{ItemKind.SuperAction,('F')},
+			{ItemKind.SkillA,('3')},
+			{ItemKind.SkillB,('2')},
+			{ItemKind.SkillY,('1')},
+			{ItemKind.ChangeSkill,(160)},		// 左SHIFT
+			{ItemKind.ChangeSkillA1,(97)},				// テンキー1
+			{ItemKind.ChangeSkillA2,(98)},				// テンキー2
+			{ItemKind.ChangeSkillA3,(99)},				// テンキー3
+			{ItemKind.ChangeSkillB1,(100)},				// テンキー4
+			{ItemKind.ChangeSkillB2,(101)},				// テンキー5
+			{ItemKind.ChangeSkillB3,(102)},				// テンキー6
+			{ItemKind.ChangeSkillY1,(103)},				// テンキー7
+			{ItemKind.ChangeSkillY2,(104)},				// テンキー8
+			{ItemKind.ChangeSkillY3,(105)},				// テンキー9
+			{ItemKind.GuardShot,(512)},
+			{ItemKind.SpAction,('E')},
+			{ItemKind.CameraZoomIn,(34)},			// PageDown
+			{ItemKind.CameraZoomOut,(33)},			// PageUp
+			{ItemKind.CameraReset,(1024)},
+			{ItemKind.GameMenu,(27)},			// ESC
+			{ItemKind.MapMenu,('M')},
+			{ItemKind.TeamSkillJoin,(0)},
+			{ItemKind.VoiceMacro,('V')},				// ボイスマクロ
+			{ItemKind.VoiceMacroTop,(112)},		// F1
+			{ItemKind.VoiceMacroLeft,(113)},		// F2
+			{ItemKind.VoiceMacroRight,(114)},		// F3
+			{ItemKind.VoiceMacroBottom,(115)},	// F4
+			{ItemKind.BatteryShot,(256)},
+			{ItemKind.BatteryReload,('R')},
+			{ItemKind.BatteryChange,('C')},
+			{ItemKind.SkillChangeMouse,(32)},	// スペース
 			};
 
 			return btn_conf;
@@ -211,11 +211,11 @@ namespace Launcher
 			// Each call builds a fresh dictionary, so overwriting entries here does not change
 			// later results of GetDefaultKeyMap.
 			Dictionary<ItemKind, int> keyConfig = GetDefaultKeyMap();
-			keyConfig[ItemKind.MOVE_FORWARD] = ('Z');
+			keyConfig[ItemKind.MoveFront] = ('Z');
 			// S and D are the same keys on both layouts; only forward and left move.
-			keyConfig[ItemKind.MOVE_BACK] = ('S');
-			keyConfig[ItemKind.MOVE_LEFT] = ('Q');
-			keyConfig[ItemKind.MOVE_RIGHT] = ('D');
+			keyConfig[ItemKind.MoveBack] = ('S');
+			keyConfig[ItemKind.MoveLeft] = ('Q');
+			keyConfig[ItemKind.MoveRight] = ('D');
 			return keyConfig;
 		}
 
@@ -228,42 +228,42 @@ namespace Launcher
 			// row selects skills directly.
 			Dictionary<ItemKind, int> btn_conf = new Dictionary<ItemKind, int>
 			{
-				{ItemKind.MOVE_FORWARD,		('W') },			// 前
-				{ItemKind.MOVE_BACK,		('S') },				// 後
-				{ItemKind.MOVE_LEFT,		('A') },				// 左
-				{ItemKind.MOVE_RIGHT,		('D') },			// 右
-				{ItemKind.ACTION,			(256) },
-				{ItemKind.SUPER_ACTION,		('F') },		// F
-				{ItemKind.SKILL_A,			(0) },			// NULL
-				{ItemKind.SKILL_B,			(0) },			// NULL
-				{ItemKind.SKILL_Y,			(0) },			// NULL
-				{ItemKind.SKILL_CHANGE,		(0) },		// NULL
-				{ItemKind.SKILL_A_1,		('1') },			// 1
-				{ItemKind.SKILL_A_2,		('2') },			// 2
-				{ItemKind.SKILL_A_3,		('3') },			// 3
-				{ItemKind.SKILL_B_1,		('4') },			// 4
-				{ItemKind.SKILL_B_2,		('5') },			// 5
-				{ItemKind.SKILL_B_3,		('6') },			// 6
-				{ItemKind.SKILL_Y_1,		('7') },			// 7
-				{ItemKind.SKILL_Y_2,		('8') },			// 8
-				{ItemKind.SKILL_Y_3,		('9') },			// 9
-				{ItemKind.GUARD_SHOT,		(512) },
-				{ItemKind.SP_ACTION,		('E') },					// E
-				{ItemKind.CAMERA_ZOOM_IN,	('X') },			// X
-				{ItemKind.CAMERA_ZOOM_OUT,	('C') },			// C
-				{ItemKind.CAMERA_RESET,		('Q') },			// Q
-				{ItemKind.GAME_MENU,		(27) },			// ESC
-				{ItemKind.MAP_MENU,			(9) },			// Tab
-				{ItemKind.BTNONLY_TEAM_SKILL,	('T') },			// T
-				{ItemKind.VOICE_MACRO,		('V') },				// V
-				{ItemKind.VOICE_MACRO_TOP	,('1') },					// 1
-				{ItemKind.VOICE_MACRO_LEFT	,('2') },				// 2
-				{ItemKind.VOICE_MACRO_RIGHT	,('3') },				// 3
-				{ItemKind.VOICE_MACRO_BOTTOM,('4') },	// 4
-				{ItemKind.BTNONLY_BATTERY_SHOT		,(256) },
-				{ItemKind.BTNONLY_BATTERY_RELOAD	,('R') },		// R
-				{ItemKind.BTNONLY_BATTERY_CHANGE	,(162) },		// 左CTRL
-				{ItemKind.BTNONLY_SKILL_CHANGE		,(0) },		// NULL
+				{ItemKind.MoveFront,		('W') },			// 前
+				{ItemKind.MoveBack,		('S') },				// 後
+				{ItemKind.MoveLeft,		('A') },				// 左
+				{ItemKind.MoveRight,		('D') },			// 右
+				{ItemKind.Action,			(256) },
+				{ItemKind.SuperAction,		('F') },		// F
+				{ItemKind.SkillA,			(0) },			// NULL
+				{ItemKind.SkillB,			(0) },			// NULL
+				{ItemKind.SkillY,			(0) },			// NULL
+				{ItemKind.ChangeSkill,		(0) },		// NULL
+				{ItemKind.ChangeSkillA1,		('1') },			// 1
+				{ItemKind.ChangeSkillA2,		('2') },			// 2
+				{ItemKind.ChangeSkillA3,		('3') },			// 3
+				{ItemKind.ChangeSkillB1,		('4') },			// 4
+				{ItemKind.ChangeSkillB2,		('5') },			// 5
+				{ItemKind.ChangeSkillB3,		('6') },			// 6
+				{ItemKind.ChangeSkillY1,		('7') },			// 7
+				{ItemKind.ChangeSkillY2,		('8') },			// 8
+				{ItemKind.ChangeSkillY3,		('9') },			// 9
+				{ItemKind.GuardShot,		(512) },
+				{ItemKind.SpAction,		('E') },					// E
+				{ItemKind.CameraZoomIn,	('X') },			// X
+				{ItemKind.CameraZoomOut,	('C') },			// C
+				{ItemKind.CameraReset,		('Q') },			// Q
+				{ItemKind.GameMenu,		(27) },			// ESC
+				{ItemKind.MapMenu,			(9) },			// Tab
+				{ItemKind.TeamSkillJoin,	('T') },			// T
+				{ItemKind.VoiceMacro,		('V') },				// V
+				{ItemKind.VoiceMacroTop	,('1') },					// 1
+				{ItemKind.VoiceMacroLeft	,('2') },				// 2
+				{ItemKind.VoiceMacroRight	,('3') },				// 3
+				{ItemKind.VoiceMacroBottom,('4') },	// 4
+				{ItemKind.BatteryShot		,(256) },
+				{ItemKind.BatteryReload	,('R') },		// R
+				{ItemKind.BatteryChange	,(162) },		// 左CTRL
+				{ItemKind.SkillChangeMouse		,(0) },		// NULL
 			};
 
 
@@ -276,13 +276,13 @@ namespace Launcher
 		public static Dictionary<ItemKind, int> GetAlternateAzertyKeyMap()
 		{
 			Dictionary<ItemKind, int> keyConfig = GetAlternateKeyMap();
-			keyConfig[ItemKind.MOVE_FORWARD] = ('Z');
-			keyConfig[ItemKind.MOVE_BACK] = ('S');
-			keyConfig[ItemKind.MOVE_LEFT] = ('Q');
-			keyConfig[ItemKind.MOVE_RIGHT] = ('D');
+			keyConfig[ItemKind.MoveFront] = ('Z');
+			keyConfig[ItemKind.MoveBack] = ('S');
+			keyConfig[ItemKind.MoveLeft] = ('Q');
+			keyConfig[ItemKind.MoveRight] = ('D');
 			// Camera reset moves to A because Q becomes move left on AZERTY and would otherwise
 			// clash.
-			keyConfig[ItemKind.CAMERA_RESET] = ('A');
+			keyConfig[ItemKind.CameraReset] = ('A');
 			return keyConfig;
 		}
 
@@ -295,42 +295,42 @@ namespace Launcher
 			// KeyNotFoundException.
 			Dictionary<ItemKind, int> btn_conf = GetKeyMapForLayout(sortOrder);
 
-			this.MoveFront = btn_conf[ItemKind.MOVE_FORWARD];
-			this.MoveBack = btn_conf[ItemKind.MOVE_BACK];
-			this.MoveLeft = btn_conf[ItemKind.MOVE_LEFT];
-			this.MoveRight = btn_conf[ItemKind.MOVE_RIGHT];
-			this.Action = btn_conf[ItemKind.ACTION];
-			this.SuperAction = btn_conf[ItemKind.SUPER_ACTION];
-			this.SkillA = btn_conf[ItemKind.SKILL_A];
-			this.SkillB = btn_conf[ItemKind.SKILL_B];
-			this.SkillY = btn_conf[ItemKind.SKILL_Y];
-			this.ChangeSkill = btn_conf[ItemKind.SKILL_CHANGE];
-			this.ChangeSkillA1 = btn_conf[ItemKind.SKILL_A_1];
-			this.ChangeSkillA2 = btn_conf[ItemKind.SKILL_A_2];
-			this.ChangeSkillA3 = btn_conf[ItemKind.SKILL_A_3];
-			this.ChangeSkillB1 = btn_conf[ItemKind.SKILL_B_1];
-			this.ChangeSkillB2 = btn_conf[ItemKind.SKILL_B_2];
-			this.ChangeSkillB3 = btn_conf[ItemKind.SKILL_B_3];
-			this.ChangeSkillY1 = btn_conf[ItemKind.SKILL_Y_1];
-			this.ChangeSkillY2 = btn_conf[ItemKind.SKILL_Y_2];
-			this.ChangeSkillY3 = btn_conf[ItemKind.SKILL_Y_3];
-			this.GuardShot = btn_conf[ItemKind.GUARD_SHOT];
-			this.SpAction = btn_conf[ItemKind.SP_ACTION];
-			this.CameraZoomIn = btn_conf[ItemKind.CAMERA_ZOOM_IN];
-			this.CameraZoomOut = btn_conf[ItemKind.CAMERA_ZOOM_OUT];
-			this.CameraReset = btn_conf[ItemKind.CAMERA_RESET];
-			this.GameMenu = btn_conf[ItemKind.GAME_MENU];
-			this.MapMenu = btn_conf[ItemKind.MAP_MENU];
-			this.VoiceMacro = btn_conf[ItemKind.VOICE_MACRO];
-			this.VoiceMacroTop = btn_conf[ItemKind.VOICE_MACRO_TOP];
-			this.VoiceMacroLeft = btn_conf[ItemKind.VOICE_MACRO_LEFT];
-			this.VoiceMacroRight = btn_conf[ItemKind.VOICE_MACRO_RIGHT];
-			this.VoiceMacroBottom = btn_conf[ItemKind.VOICE_MACRO_BOTTOM];
-			this.BatteryShot = btn_conf[ItemKind.BTNONLY_BATTERY_SHOT];
-			this.BatteryReload = btn_conf[ItemKind.BTNONLY_BATTERY_RELOAD];
-			this.BatteryChange = btn_conf[ItemKind.BTNONLY_BATTERY_CHANGE];
-			this.SkillChangeMouse = btn_conf[ItemKind.BTNONLY_SKILL_CHANGE];
-			this.TeamSkillJoin = btn_conf[ItemKind.BTNONLY_TEAM_SKILL];
+			this.MoveFront = btn_conf[ItemKind.MoveFront];
+			this.MoveBack = btn_conf[ItemKind.MoveBack];
+			this.MoveLeft = btn_conf[ItemKind.MoveLeft];
+			this.MoveRight = btn_conf[ItemKind.MoveRight];
+			this.Action = btn_conf[ItemKind.Action];
+			this.SuperAction = btn_conf[ItemKind.SuperAction];
+			this.SkillA = btn_conf[ItemKind.SkillA];
+			this.SkillB = btn_conf[ItemKind.SkillB];
+			this.SkillY = btn_conf[ItemKind.SkillY];
+			this.ChangeSkill = btn_conf[ItemKind.ChangeSkill];
+			this.ChangeSkillA1 = btn_conf[ItemKind.ChangeSkillA1];
+			this.ChangeSkillA2 = btn_conf[ItemKind.ChangeSkillA2];
+			this.ChangeSkillA3 = btn_conf[ItemKind.ChangeSkillA3];
+			this.ChangeSkillB1 = btn_conf[ItemKind.ChangeSkillB1];
+			this.ChangeSkillB2 = btn_conf[ItemKind.ChangeSkillB2];
+			this.ChangeSkillB3 = btn_conf[ItemKind.ChangeSkillB3];
+			this.ChangeSkillY1 = btn_conf[ItemKind.ChangeSkillY1];
+			this.ChangeSkillY2 = btn_conf[ItemKind.ChangeSkillY2];
+			this.ChangeSkillY3 = btn_conf[ItemKind.ChangeSkillY3];
+			this.GuardShot = btn_conf[ItemKind.GuardShot];
+			this.SpAction = btn_conf[ItemKind.SpAction];
+			this.CameraZoomIn = btn_conf[ItemKind.CameraZoomIn];
+			this.CameraZoomOut = btn_conf[ItemKind.CameraZoomOut];
+			this.CameraReset = btn_conf[ItemKind.CameraReset];
+			this.GameMenu = btn_conf[ItemKind.GameMenu];
+			this.MapMenu = btn_conf[ItemKind.MapMenu];
+			this.VoiceMacro = btn_conf[ItemKind.VoiceMacro];
+			this.VoiceMacroTop = btn_conf[ItemKind.VoiceMacroTop];
+			this.VoiceMacroLeft = btn_conf[ItemKind.VoiceMacroLeft];
+			this.VoiceMacroRight = btn_conf[ItemKind.VoiceMacroRight];
+			this.VoiceMacroBottom = btn_conf[ItemKind.VoiceMacroBottom];
+			this.BatteryShot = btn_conf[ItemKind.BatteryShot];
+			this.BatteryReload = btn_conf[ItemKind.BatteryReload];
+			this.BatteryChange = btn_conf[ItemKind.BatteryChange];
+			this.SkillChangeMouse = btn_conf[ItemKind.SkillChangeMouse];
+			this.TeamSkillJoin = btn_conf[ItemKind.TeamSkillJoin];
 		}
 
 		static public Dictionary<ItemKind, int> GetKeyMapForLayout(SortOrder sortOrder)
@@ -341,14 +341,14 @@ namespace Launcher
 			{
 				// Any scheme other than Default uses the alternate map, matching
 				// KeyBinding.ForLayout, which also falls back only for unknown values.
-				if (SortOrder.Default != sortOrder)
+				if (SortOrder.kCross != sortOrder)
 					return GetAlternateAzertyKeyMap();
 				else
 					return GetAzertyKeyMap();
 			}
 			else
 			{
-				if (SortOrder.Default != sortOrder)
+				if (SortOrder.kCross != sortOrder)
 					return GetAlternateKeyMap();
 				else
 					return GetDefaultKeyMap();

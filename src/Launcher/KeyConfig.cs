@@ -42,7 +42,7 @@
        /// Starts as Undefined until SetMode runs; SaveKeyConf uses it to pick the default map, so
        /// saving before SetMode uses the Undefined layout's defaults.
        /// </summary>
-       private App.SortOrder mode = App.SortOrder.Undefined;
+       private App.SortOrder mode = App.SortOrder.kUnknown;
 
        /// <summary>
        /// Invoked on every state change without a null check, so it must be assigned before any row
@@ -196,7 +196,7 @@
            int top = 135;
            int rowHeight = 26;
            int margin = 3;
-           if (App.SortOrder.Mouse == newMode)
+           if (App.SortOrder.kStandard == newMode)
            {
              this.scrollDirectionLabel = new System.Windows.Forms.Label();
              this.scrollDirectionLabel.AutoSize = true;
@@ -255,7 +255,7 @@
              this.dynamicControls.Add(button);
              // SetupButton renames the button to the action's numeric value; the mouse-down
              // handler parses that name back into the action.
-             this.SetupButton(binding.Action(), button, binding.Slot());
+             this.SetupButton(binding.Action, button, binding.Slot);
              System.Windows.Forms.Label label = new System.Windows.Forms.Label();
              // Alternating backgrounds stripe the rows; row 0 is light, row 1 dark.
              label.BackColor = ((index % 2 == 0) ? lightBackColor : darkBackColor);
@@ -266,7 +266,7 @@
              label.Text = "*label_" + index.ToString();
              label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
              this.dynamicControls.Add(label);
-             this.SetupLabel(label, binding.ResourceName());
+             this.SetupLabel(label, binding.ResourceName);
              index++;
              position++;
            }
@@ -1265,7 +1265,7 @@
          {
            // In mouse layout Shift and Space cannot be bound at all. The check uses ShiftKey, so
            // it also covers both sides of Shift.
-           if (App.SortOrder.Mouse == this.mode && (System.Windows.Forms.Keys.ShiftKey == e.KeyCode || System.Windows.Forms.Keys.Space == e.KeyCode))
+           if (App.SortOrder.kStandard == this.mode && (System.Windows.Forms.Keys.ShiftKey == e.KeyCode || System.Windows.Forms.Keys.Space == e.KeyCode))
            {
              MessageBox2.Show(global::Launcher.Properties.Resources.XXXXX00035, global::Launcher.Properties.Resources.kApplicationName);
            }

@@ -920,13 +920,13 @@ namespace Launcher
             // becomes a plain Exception.
             switch(code){
                 case LauncherDll.HW_INVALID_ENCRYPTED_FILE_FORMAT:
-                    throw new InvalidEncryptedFileFormatException();
+                    throw new Session.LauncherStateException();
                 case LauncherDll.HW_INVALID_HASH_FILE:
-                    throw new InvalidHashException();
+                    throw new Session.LauncherInitException();
                 case LauncherDll.HW_INVALID_FILE_SIZE:
-                    throw new InvalidFileSizeException();
+                    throw new Session.LauncherLoadException();
                 case LauncherDll.HW_INVALID_TEXT_KEY:
-                    throw new InvalidTextKeyException();
+                    throw new Session.LauncherFatalException();
                 default:
                     throw new System.Exception();
             }
