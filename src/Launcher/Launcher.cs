@@ -117,7 +117,7 @@ namespace Launcher
         /// </summary>
         private void StartGame()
         {
-            string exe = Path.Combine(Application.StartupPath, Resources.kExeFilePath);
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Resources.kExeFilePath);
             if (!File.Exists(exe))
             {
                 MessageBox2.Show(string.Format(Resources.kErrorNotFoundExeFormat, exe), Resources.kErrorTitle);
