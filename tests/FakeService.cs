@@ -7,12 +7,13 @@ using System.Threading;
 namespace Launcher.Tests
 {
     /// <summary>
-    /// A service on 127.0.0.1:8087 whose answer each test sets: the version check that the tests'
-    /// config points at, and sign-in answers that the stand-in server cannot be told to give.
+    /// A service on 127.0.0.1:8087 (FAKE_SERVICE_PORT) whose answer each test sets: the version
+    /// check that the tests' config points at, and sign-in answers that the stand-in server cannot
+    /// be told to give.
     /// </summary>
     public static class FakeService
     {
-        public const string Url = "http://127.0.0.1:8087/";
+        public static readonly string Url = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("FAKE_SERVICE_PORT") ?? "8087") + "/";
 
         public static int Status = 200;
         public static string Body = "{\"min_version\": \"1.0.0.0\"}";
