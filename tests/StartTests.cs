@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using App;
 using Xunit;
@@ -43,6 +45,87 @@ namespace Launcher.Tests
             });
             Assert.Equal(new[] { "kApplicationName: " }, seen);
             Assert.Equal("Signed in: 39734273_1", state);
+        }
+
+        [Fact]
+        public void StartRefusesAModifiedGameAndAMissingOne()
+        {
+            string game = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Game.exe");
+            List<string> seen = RunMain(delegate (Form form)
+            {
+                if (form.Modal)
+                {
+                    Ui.Dismiss(form);
+                    return;
+                }
+                Button start = form.Controls.OfType<Button>().Single(button => button.Name == "startButton");
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < end && !start.Enabled)
+                {
+                    Application.DoEvents();
+                }
+                start.PerformClick();
+                File.Move(game, game + ".away");
+                try
+                {
+                    start.PerformClick();
+                }
+                finally
+                {
+                    File.Move(game + ".away", game);
+                }
+                Assert.False(form.IsDisposed);
+                form.Close();
+            });
+            Assert.Equal(new[] { "kApplicationName: ", "kErrorTitle: " + CheatDetector.CurrentResult.Message, "kErrorTitle: kErrorNotFoundExeFormat" }, seen);
+            Assert.True(CheatDetector.CurrentResult.BlocksStart);
+            Assert.False(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "game-launch-data.bin")));
+        }
+
+        [Fact]
+        public void ASecondInstanceOnlyShowsItsMessage()
+        {
+            RunMain(delegate (Form form) { form.Close(); });
+            List<string> seen = new List<string>();
+            MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            Exception error = null;
+            Thread second = new Thread(delegate ()
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        seen.Add(Ui.Describe(form));
+                        Ui.Dismiss(form);
+                    }
+                };
+                timer.Start();
+                try { main.Invoke(null, null); }
+                catch (Exception e) { error = e; }
+            });
+            second.Start();
+            Assert.True(second.Join(TimeSpan.FromSeconds(30)));
+            Assert.Null(error);
+            Assert.Equal(new[] { "kErrorTitle: XXXXX00194" }, seen.Distinct());
+        }
+
+        [Theory]
+        [InlineData("FRENCH", true, "fr-FR")]
+        [InlineData("klingon", false, "")]
+        public void TheGameLanguageSetsTheUiCulture(string language, bool known, string culture)
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+                Assert.Equal(known, Program.TrySetCulture(language));
+                Assert.Equal(culture, Thread.CurrentThread.CurrentUICulture.Name);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = before;
+            }
         }
 
         [Theory]

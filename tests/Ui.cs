@@ -44,8 +44,11 @@ namespace Launcher.Tests
                     {
                         if (form.Visible && known.Add(form))
                         {
-                            seen.Add(form.Text + ": " + MessageOf(form));
-                            handle(form);
+                            seen.Add(Describe(form));
+                            Form shown = form;
+                            // Handled after the tick, so the timer keeps ticking while a handler
+                            // waits in a dialog of its own.
+                            form.BeginInvoke((Action)delegate { handle(shown); });
                         }
                     }
                 };
@@ -83,12 +86,13 @@ namespace Launcher.Tests
         }
 
         /// <summary>
-        /// The text of a message box (Mono keeps it in a private field), or "" for other forms.
+        /// "caption: text" of a message box (Mono keeps the text in a private field), or
+        /// "caption: " for other forms.
         /// </summary>
-        private static string MessageOf(Form form)
+        public static string Describe(Form form)
         {
             FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return null == field ? "" : (string)field.GetValue(form);
+            return form.Text + ": " + (null == field ? "" : (string)field.GetValue(form));
         }
     }
 }

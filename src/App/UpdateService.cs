@@ -123,6 +123,7 @@ namespace App
             }
             try
             {
+                Directory.CreateDirectory(folder);
                 foreach (UpdateFile file in manifest.Files ?? new UpdateFile[0])
                 {
                     if (Array.IndexOf(AcceptedExtensions, Path.GetExtension(file.Path).ToLowerInvariant()) < 0)
