@@ -141,7 +141,10 @@ namespace Launcher.Tests
                 Capture(ItemKind.SuperAction);
                 using (Process holdShift = Process.Start("xdotool", "keydown Shift_L sleep 2 keyup Shift_L"))
                 {
-                    Thread.Sleep(500);
+                    for (int wait = 0; wait < 40 && 0 == NativeKeys.GetAsyncKeyState((int)Keys.LShiftKey); wait++)
+                    {
+                        Thread.Sleep(50);
+                    }
                     Press(ItemKind.SuperAction, Keys.ShiftKey);
                     holdShift.WaitForExit();
                 }
