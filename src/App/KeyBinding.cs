@@ -43,7 +43,7 @@ namespace App
 		}
 
 		/// <summary>
-		/// Lists the actions shown for the default scheme, in display order; ACTION, GUARD_SHOT's
+		/// Lists the actions shown for the default scheme, in display order; Action, GuardShot's
 		/// battery twin and team skill are left out, so those keys keep their map values and are
 		/// not editable here.
 		/// </summary>
@@ -90,7 +90,7 @@ namespace App
 		}
 
 		/// <summary>
-		/// This scheme lists SKILL_A_1 to SKILL_Y_3 with their own texts instead of the skill and
+		/// This scheme lists ChangeSkillA1 to ChangeSkillY3 with their own texts instead of the skill and
 		/// skill change rows, since those four keys are unbound in its map, and adds team skill
 		/// while dropping the voice macro directions and mouse skill change.
 		/// </summary>
@@ -127,8 +127,8 @@ namespace App
 		}
 
 		/// <summary>
-		/// Any SortOrder value other than Alternate shows the default list, while
-		/// GetKeyMapForLayout gives every non-Default value the alternate map, so new values would
+		/// Any SortOrder value other than kStandard shows the default list, while
+		/// GetKeyMapForLayout gives every non-kCross value the alternate map, so new values would
 		/// show mismatched lists.
 		/// </summary>
 		public static KeyBinding[] ForLayout(SortOrder sortOrder)

@@ -339,7 +339,7 @@ namespace Launcher
 			// has an empty name and takes the default maps.
 			if (!string.IsNullOrEmpty(Thread.CurrentThread.CurrentUICulture.Name) && Properties.Resources.kCultureZoneFrench == Thread.CurrentThread.CurrentUICulture.Name)
 			{
-				// Any scheme other than Default uses the alternate map, matching
+				// Any scheme other than kCross uses the alternate map, matching
 				// KeyBinding.ForLayout, which also falls back only for unknown values.
 				if (SortOrder.kCross != sortOrder)
 					return GetAlternateAzertyKeyMap();

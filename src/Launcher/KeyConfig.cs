@@ -39,8 +39,8 @@
        /// </summary>
        private App.ToggleMode scrollDirection;
        /// <summary>
-       /// Starts as Undefined until SetMode runs; SaveKeyConf uses it to pick the default map, so
-       /// saving before SetMode uses the Undefined layout's defaults.
+       /// Starts as kUnknown until SetMode runs; SaveKeyConf uses it to pick the default map, so
+       /// saving before SetMode uses the kUnknown layout's defaults.
        /// </summary>
        private App.SortOrder mode = App.SortOrder.kUnknown;
 
