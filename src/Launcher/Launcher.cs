@@ -16,6 +16,7 @@ namespace Launcher
     {
         private OptionController options = new OptionController();
         private string optionFileName;
+        private string optionFilePath;
         private BrowzDoc signboard = new BrowzDoc();
         private Label signInState = new Label();
         private Button startButton = new Button();
@@ -89,9 +90,10 @@ namespace Launcher
         {
             optionFileName = LauncherNative.LoadString(256, LauncherDll.HW_RSTRING_FILE_NAME_LAUNCHER_OPTION);
             string path = "";
-            if (!options.DeserializeOptionsFromFile(optionFileName) && LauncherNative.TryGetUserFilePath(ref path, optionFileName))
+            optionFilePath = LauncherNative.TryGetUserFilePath(ref path, optionFileName) ? path : null;
+            if (!options.DeserializeOptionsFromFile(optionFileName) && null != optionFilePath)
             {
-                options.DeserializeOptions(path);
+                options.DeserializeOptions(optionFilePath);
             }
         }
 
@@ -104,10 +106,9 @@ namespace Launcher
                     return;
                 }
             }
-            string path = "";
-            if (LauncherNative.TryGetUserFilePath(ref path, optionFileName))
+            if (null != optionFilePath)
             {
-                options.SaveOptions(path);
+                options.SaveOptions(optionFilePath);
             }
             options.ExportOptions(optionFileName);
         }
