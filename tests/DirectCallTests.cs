@@ -46,9 +46,29 @@ namespace Launcher.Tests
                 fade.OnTimerTick(null);
                 middle = ((Bitmap)box.Image).GetPixel(4, 4);
                 fade.Stop();
+                fade.OnTimerTick(null);
+                fade.OnTimerTick(null);
             }, Ui.Dismiss);
             Assert.InRange(middle.R, 20, 235);
             Assert.InRange(middle.B, 20, 235);
+        }
+
+        [Fact]
+        public void ANavigateHandlerCancelsTheNavigation()
+        {
+            bool cancelled = false;
+            Ui.Run(delegate
+            {
+                using (BrowserControl browser = new BrowserControl())
+                {
+                    browser.AddNavigateHandler(delegate (object sender, NavigationEventArgs e) { e.Cancel = true; });
+                    Type sinkType = typeof(BrowserControl).GetNestedType("DocumentEventSink", BindingFlags.NonPublic);
+                    object[] args = { null, "http://127.0.0.1:8086/", "", 0, false };
+                    sinkType.GetMethod("BeforeNavigate").Invoke(Activator.CreateInstance(sinkType, browser), args);
+                    cancelled = (bool)args[4];
+                }
+            }, Ui.Dismiss);
+            Assert.True(cancelled);
         }
 
         [Fact]

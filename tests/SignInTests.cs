@@ -113,6 +113,13 @@ namespace Launcher.Tests
         }
 
         [Fact]
+        public void APlainTextAnswerGivesTheIdAfterItsLabel()
+        {
+            FakeService.Answer(200, "UserID: \t7_8");
+            Assert.Equal("7_8", Exchange(typeof(StatusCodeRetryHandler), FakeService.Url).UserId);
+        }
+
+        [Fact]
         public void AServiceThatIsDownGivesInvalidUserInfoAndNoId()
         {
             Result result = Exchange(typeof(StatusCodeRetryHandler), "http://127.0.0.1:9/");

@@ -55,11 +55,19 @@ namespace Launcher.Tests
         [Theory]
         [InlineData("1280x720@85,1280x720@75,1920x1080@75,1600x900@50", "1280x720@75,1920x1080@75")]
         [InlineData("1280x720@50,1280x720@59,1920x1080@59", "1280x720@59,1920x1080@59")]
+        [InlineData("640x480@60,1280x720@75", "1280x720@75")]
         public void WithoutThePreferredRateTheNearestHigherThenLowerRateIsListed(string modes, string expected)
         {
             string selected;
             string[] items = Listed(modes, 1280, 720, out selected);
             Assert.Equal(expected.Split(',').Select(mode => mode.Replace("x", " x ").Replace("@", " (") + "Hz)"), items);
+        }
+
+        [Fact]
+        public void NoModeWithinTheBoundsLeavesTheListEmpty()
+        {
+            string selected;
+            Assert.Empty(Listed("640x480@50", 1280, 720, out selected));
         }
 
         [Theory]

@@ -21,7 +21,7 @@ namespace App
 		public bool IsHighlighted
 		{
 			get { return this.mHighlighted; }
-			set { this.mHighlighted = value; }
+			set { this.mHighlighted = value; this.Invalidate(); }
 		}
 
 		//-------------------------------------------------------------------

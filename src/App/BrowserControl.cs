@@ -55,8 +55,9 @@ namespace App
 		}
 		protected virtual void OnNavigate(App.NavigationEventArgs e)
 		{
-			if (this.navigateHandler != null) {
-				this.navigateHandler(this, e);
+			App.NavigateEventHandler handler = this.navigateHandler;
+			if (handler != null) {
+				handler(this, e);
 			}
 		}
 		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
@@ -72,7 +73,9 @@ namespace App
 			{
 				// The COM variants must hold a string, a string and a boxed int. Any other content
 				// makes the cast or unbox throw InvalidCastException inside the COM callback.
-				this.owner.OnNavigate(new App.NavigationEventArgs((string)url, (string)frame, (int)statusCode, cancel));
+				App.NavigationEventArgs args = new App.NavigationEventArgs((string)url, (string)frame, (int)statusCode, cancel);
+				this.owner.OnNavigate(args);
+				cancel = args.Cancel;
 			}
 			private App.BrowserControl owner;
 		}

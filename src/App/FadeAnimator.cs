@@ -169,10 +169,12 @@ namespace App
         public void OnTimerTick(object context)
         {
             if (stopRequested) {
-                // Stop only sets a flag; the timer is disposed on the next tick, so one more tick
-                // can still arrive after Stop.
-                timer.Dispose();
-                timer = null;
+                // Stop only sets a flag; the first tick after it takes the timer and disposes it,
+                // and any tick still queued finds it gone.
+                System.Threading.Timer stopped = Interlocked.Exchange(ref timer, null);
+                if (null != stopped) {
+                    stopped.Dispose();
+                }
                 return;
             }
             stopwatch.Stop();
@@ -264,10 +266,9 @@ namespace App
             cm.Matrix33 = alpha;// 透明度
             cm.Matrix44 = 1.0f;
 
-            System.Drawing.Imaging.ImageAttributes ia = new System.Drawing.Imaging.ImageAttributes();
-            ia.SetColorMatrix(cm);
-
+            using (System.Drawing.Imaging.ImageAttributes ia = new System.Drawing.Imaging.ImageAttributes())
             using (Graphics g = Graphics.FromImage(FrameBuffer)) {
+                ia.SetColorMatrix(cm);
                 g.DrawImage(image, new Rectangle(0, 0, FrameBuffer.Width, FrameBuffer.Height),
                     0, 0, image.Width, image.Height, GraphicsUnit.Pixel, ia);
             }

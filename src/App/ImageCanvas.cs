@@ -40,9 +40,11 @@ namespace App
         public bool ResetCanvas(int width, int height, Image image)
         {
             Image canvas = new Bitmap(width, height);
-            // The Graphics object is not disposed, and any earlier canvas is replaced without
-            // being disposed.
-            Graphics.FromImage(canvas).DrawImage(image, 0, 0, canvas.Width, canvas.Height);
+            // Any earlier canvas is replaced without being disposed, since a caller may still show
+            // it.
+            using (Graphics g = Graphics.FromImage(canvas)) {
+                g.DrawImage(image, 0, 0, canvas.Width, canvas.Height);
+            }
             CanvasImage = canvas;
             return true;
         }
@@ -62,9 +64,10 @@ namespace App
         {
             // A copy is made so MakeTransparent changes only the copy and never the caller's
             // image.
-            using (Bitmap bitmap = new Bitmap(image)) {
+            using (Bitmap bitmap = new Bitmap(image))
+            using (Graphics g = Graphics.FromImage(CanvasImage)) {
                 bitmap.MakeTransparent(transparentColor);
-                Graphics.FromImage(CanvasImage).DrawImage(bitmap, x, y, width, height);
+                g.DrawImage(bitmap, x, y, width, height);
                 return true;
             }
         }
@@ -81,7 +84,9 @@ namespace App
         /// <returns>成功したかどうか.</returns>
         public bool DrawImageAt(int x, int y, int width, int height, Image image)
         {
-            Graphics.FromImage(CanvasImage).DrawImage(image, x, y, width, height);
+            using (Graphics g = Graphics.FromImage(CanvasImage)) {
+                g.DrawImage(image, x, y, width, height);
+            }
             return true;
         }
 

@@ -554,7 +554,7 @@ namespace App
         {
             try
             {
-                return HwSteamApiIsSteamRunning() != 0;
+                return HwSteamApiIsSteamRunning() == 1;
             }
             catch (DllNotFoundException e)
             {
@@ -598,7 +598,7 @@ namespace App
         {
             try
             {
-                return HwSteamApiIsLoggedOn() != 0;
+                return HwSteamApiIsLoggedOn() == 1;
             }
             catch (DllNotFoundException e)
             {
@@ -727,7 +727,7 @@ namespace App
         {
             try
             {
-                return HwSteamApiIsFileExist(path) != 0;
+                return HwSteamApiIsFileExist(path) == 1;
             }
             catch (DllNotFoundException e)
             {

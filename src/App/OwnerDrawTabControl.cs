@@ -179,11 +179,12 @@ namespace App
                 }
             }
 
-            using (Brush brush2 = CreateTextBrush()) {
-                graphics.DrawString(page.Text, Font, brush2, r, new StringFormat {
+            using (Brush brush2 = CreateTextBrush())
+            using (StringFormat format = new StringFormat {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center
-                });
+                }) {
+                graphics.DrawString(page.Text, Font, brush2, r, format);
             }
         }
 

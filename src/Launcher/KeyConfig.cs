@@ -281,8 +281,8 @@
 
 
        /// <summary>
-       /// Removes the layout's rows and the scroll-direction controls and forgets every binding.
-       /// The removed controls are not disposed here.
+       /// Removes and disposes the layout's rows and the scroll-direction controls and forgets
+       /// every binding.
        /// </summary>
        private void
              ClearKeyControls()
@@ -294,6 +294,7 @@
              {
                this.Controls.Remove(current);
              }
+             current.Dispose();
            }
            this.dynamicControls.Clear();
            this.keyInfos.Clear();
@@ -303,6 +304,7 @@
              {
                this.Controls.Remove(this.scrollDirectionLabel);
              }
+             this.scrollDirectionLabel.Dispose();
              this.scrollDirectionLabel = null;
            }
            if (null == this.scrollDirectionComboBox)
@@ -313,6 +315,7 @@
            {
              this.Controls.Remove(this.scrollDirectionComboBox);
            }
+           this.scrollDirectionComboBox.Dispose();
            this.scrollDirectionComboBox = null;
          }
        }
@@ -1139,13 +1142,13 @@
 
 
        /// <summary>
-       /// Left empty so the base wheel handling does not run for the panel; the wheel is handled by
-       /// OnAnyMouseWheel instead.
+       /// Raises MouseWheel, which the constructor routes to OnAnyMouseWheel.
        /// </summary>
        protected override void
              OnMouseWheel(System.Windows.Forms.MouseEventArgs e)
        {
          {
+           base.OnMouseWheel(e);
          }
        }
 

@@ -817,7 +817,12 @@ namespace Launcher
             // The data is signed first and the signed block is then encrypted, so the receiving
             // process gets the signature inside the ciphertext. Swapping the order would change
             // what it receives.
-            byte[] encodeData = Encode(SignSignature(data));
+            byte[] signData = SignSignature(data);
+            byte[] encodeData = (null == signData) ? null : Encode(signData);
+            if (null == encodeData)
+            {
+                return false;
+            }
             UInt32 encodeSize = (UInt32)encodeData.Length;
 
             // 暗号化されたデータをプロセスへ渡す
@@ -1155,11 +1160,10 @@ namespace Launcher
         {
             try
             {
-                // Only 0 maps to false. Any other value, including the documented -1 for failure,
-                // yields true.
-                return HW_SteamAPI_IsSteamRunning() == 0
-                     ? false
-                     : true;
+                // Only 1 maps to true; 0 and the documented -1 for failure yield false.
+                return HW_SteamAPI_IsSteamRunning() == 1
+                     ? true
+                     : false;
             }
             catch (DllNotFoundException ex)
             {
@@ -1227,11 +1231,10 @@ namespace Launcher
         {
             try
             {
-                // Same mapping as above: only 0 is "not logged on" and every other value,
-                // including -1, yields true.
-                return HW_SteamAPI_IsLoggedOn() == 0
-                     ? false
-                     : true;
+                // Same mapping as above: only 1 is "logged on"; 0 and -1 yield false.
+                return HW_SteamAPI_IsLoggedOn() == 1
+                     ? true
+                     : false;
             }
             catch (DllNotFoundException ex)
             {
@@ -1418,10 +1421,10 @@ namespace Launcher
         {
             try
             {
-                // Only 0 maps to false, so the -1 failure code also reads as "exists".
-                return HW_SteamAPI_IsFileExist(fileName) == 0
-                     ? false
-                     : true;
+                // Only 1 maps to true, so the -1 failure code reads as "does not exist".
+                return HW_SteamAPI_IsFileExist(fileName) == 1
+                     ? true
+                     : false;
             }
             catch (DllNotFoundException ex)
             {

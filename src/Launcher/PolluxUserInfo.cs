@@ -40,9 +40,8 @@ namespace Launcher
                 .Matches(xmlString);
             foreach (Match m in match) {
                 int pos = m.Value.IndexOf(":");
-                // Only the first match is used. Any spaces or tabs after the colon are kept in the
-                // id.
-                UserId = m.Value.Substring(pos + 1);
+                // Only the first match is used. Any spaces or tabs after the colon are dropped.
+                UserId = m.Value.Substring(pos + 1).TrimStart(' ', '\t');
                 return true;
             }
             return false;

@@ -47,7 +47,7 @@ namespace Launcher
 		{
 			// Returns null only when no mode has the preferred refresh rate at all. If some do but
 			// none fall inside the size bounds, it returns an empty array, and LoadDisplayModes
-			// takes that and skips the higher and lower rate fallbacks.
+			// goes on to the higher and lower rate fallbacks.
 			bool existsPreferredResolution = false;
 
 			int preferredRrateInt = int.Parse(Resources.kDisplayDefaultRefreshRate);
@@ -165,16 +165,16 @@ namespace Launcher
 			}
 
 			// The fallbacks run in a fixed order: the preferred rate first, then the nearest
-			// higher rate, then the nearest lower rate. The first non-null result replaces the
+			// higher rate, then the nearest lower rate. The first non-empty result replaces the
 			// full list.
 			DisplayMode[] displayModes = getMatchingPreferredRefreshRateResolution(this.mDisplayModeList.DisplayModes);
-			if (displayModes != null) {
+			if (displayModes != null && displayModes.Length > 0) {
 				this.mDisplayModeList.DisplayModes = displayModes;
 				return;
 			}
 
 			DisplayMode[] displayModesHigh = getMatchingPreferredHighRefreshRateResolution(this.mDisplayModeList.DisplayModes);
-			if (displayModesHigh != null) {
+			if (displayModesHigh != null && displayModesHigh.Length > 0) {
 				this.mDisplayModeList.DisplayModes = displayModesHigh;
 				return;
 			}
@@ -276,13 +276,13 @@ namespace Launcher
                         ++index;
                     }
                 }
-                // When nothing matched, the first entry is chosen.
-                if ( !sizeMatched )
+                // When nothing matched, the first entry, if any, is chosen.
+                if ( !sizeMatched && videoResolutionBox_.Items.Count > 0 )
                 {
                     videoResolutionBox_.SelectedIndex = 0;
                 }
+                return sizeMatched;
             }
-            return false;
         }
 
         /// <summary>
