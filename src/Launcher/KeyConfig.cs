@@ -1142,13 +1142,13 @@
 
 
        /// <summary>
-       /// Raises MouseWheel, which the constructor routes to OnAnyMouseWheel.
+       /// Left empty so the base wheel handling does not run for the panel; the wheel is handled by
+       /// OnAnyMouseWheel instead.
        /// </summary>
        protected override void
              OnMouseWheel(System.Windows.Forms.MouseEventArgs e)
        {
          {
-           base.OnMouseWheel(e);
          }
        }
 
