@@ -873,12 +873,12 @@ namespace App
 
         public static bool IsCloudEnabledForAccount()
         {
-            return HwSteamApiRemoteStorageIsCloudEnabledForAccount() != 0;
+            return HwSteamApiRemoteStorageIsCloudEnabledForAccount() == 1;
         }
         
         public static bool IsCloudEnabledForApp()
         {
-            return HwSteamApiRemoteStorageIsCloudEnabledForApp() != 0;
+            return HwSteamApiRemoteStorageIsCloudEnabledForApp() == 1;
         }
         
         public static int SetCloudEnabledForApp(bool o)

@@ -1705,8 +1705,8 @@ namespace Launcher
 
         public static bool SteamAPI_RemoteStorageIsCloudEnabledForAccount()
         {
-            // Any non-zero value, including a negative error, returns true.
-            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForAccount() != 0)
+            // Only 1 is "enabled"; 0 and a negative error return false.
+            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForAccount() == 1)
             {
                 return true;
             }
@@ -1722,8 +1722,8 @@ namespace Launcher
 
         public static bool SteamAPI_RemoteStorageIsCloudEnabledForApp()
         {
-            // Any non-zero value, including a negative error, returns true.
-            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForApp() != 0)
+            // Only 1 is "enabled"; 0 and a negative error return false.
+            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForApp() == 1)
             {
                 return true;
             }
