@@ -88,13 +88,13 @@ namespace Launcher.Tests
             UpdateService.Stage(new UpdateManifest { Version = "2.0.0.0", Files = new[] { Source("Launcher.exe", "new exe") } }, UpdateService.StagingFolder);
             try
             {
-                Assert.True(UpdateService.adw());
+                Assert.True(UpdateService.IsUpdateStaged());
             }
             finally
             {
                 Directory.Delete(UpdateService.StagingFolder, true);
             }
-            Assert.False(UpdateService.adw());
+            Assert.False(UpdateService.IsUpdateStaged());
         }
 
         /// <summary>

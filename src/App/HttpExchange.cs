@@ -35,12 +35,12 @@ namespace App
                 this.data = data;
             }
 
-            public HttpStatusCode getErrorost_res_error_no()
+            public HttpStatusCode getStatusCode()
             {
                 return status;
             }
 
-            public WebExceptionStatus geterror_type()
+            public WebExceptionStatus getErrorType()
             {
                 return type;
             }
@@ -65,7 +65,7 @@ namespace App
             return response;
         }
 
-        public ResponseError getResponceError()
+        public ResponseError getResponseError()
         {
             return error;
         }
@@ -73,7 +73,7 @@ namespace App
         /// <summary>
         /// The response text for PolluxUserInfo, trimmed when asked, or null when there is none.
         /// </summary>
-        public static string lf(string text, bool trim)
+        public static string ResponseText(string text, bool trim)
         {
             if (string.IsNullOrEmpty(text))
             {
@@ -87,9 +87,9 @@ namespace App
             HttpWebRequest web = (HttpWebRequest)WebRequest.Create(url);
             web.Method = "POST";
             web.ContentType = "application/json";
-            web.Timeout = NetworkManager.ep().TimeoutMilliseconds;
+            web.Timeout = NetworkManager.Instance().TimeoutMilliseconds;
             byte[] body = Encoding.UTF8.GetBytes(JsonStore<AuthRequest>.Serialize(request));
-            NetworkManager.ep().Add(web);
+            NetworkManager.Instance().Add(web);
             ThreadPool.QueueUserWorkItem(delegate { Exchange(web, body, handler); });
         }
 
@@ -121,7 +121,7 @@ namespace App
             }
             finally
             {
-                NetworkManager.ep().Remove(web);
+                NetworkManager.Instance().Remove(web);
             }
             if (null == error)
             {

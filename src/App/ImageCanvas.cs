@@ -72,7 +72,7 @@ namespace App
             }
         }
 
-        public bool DrawImage2(Image image)
+        public bool DrawImage(Image image)
         {
             return DrawImageAt(0, 0, CanvasImage.Width, CanvasImage.Height, image);
         }

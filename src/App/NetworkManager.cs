@@ -14,7 +14,7 @@ namespace App
 
         private int timeoutMilliseconds = 100000;
 
-        public static NetworkManager ep()
+        public static NetworkManager Instance()
         {
             return instance;
         }
@@ -22,16 +22,16 @@ namespace App
         /// <summary>
         /// Starts networking with a timeout in seconds.
         /// </summary>
-        public void ep(uint seconds)
+        public void Start(uint seconds)
         {
-            TlsConfigurator.DisableCertificateChecks();
+            TlsConfigurator.ConfigureCertificateChecks();
             timeoutMilliseconds = (int)(seconds * 1000u);
         }
 
         /// <summary>
         /// Ends networking: exchanges still running are cancelled.
         /// </summary>
-        public void et()
+        public void Shutdown()
         {
             lock (running)
             {

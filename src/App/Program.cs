@@ -33,7 +33,7 @@ namespace App
             try {
                 // If the update service reports true, the launcher exits before its UI starts and
                 // skips the post-run restart check.
-                if (UpdateService.ady()) {
+                if (UpdateService.CheckForUpdate()) {
                     return;
                 }
                 // "ランチャー"処理開始
@@ -84,7 +84,7 @@ namespace App
         /// </summary>
         private static void RestartIfUpdateStaged()
         {
-            if (!UpdateService.adw()) {
+            if (!UpdateService.IsUpdateStaged()) {
                 return;
             }
 
@@ -99,7 +99,7 @@ namespace App
             }
 
             // アップデータが起動されていた場合は、Launcherを再起動
-            UpdateService.adx();
+            UpdateService.ApplyUpdate();
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace App
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            NetworkManager.ep().ep(30u);
+            NetworkManager.Instance().Start(30u);
 
             // 2重起動指定
             launcherMutex = new Mutex(false, Resources.kMutexNameLauncher);
@@ -157,7 +157,7 @@ namespace App
             }
             // Network and Steam shutdown run on every path through this method, including the ones
             // that showed an error.
-            NetworkManager.ep().et();
+            NetworkManager.Instance().Shutdown();
 
             // Steam解放
             LauncherNative.ShutdownSteamApi();

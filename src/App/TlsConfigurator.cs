@@ -23,7 +23,7 @@ namespace App
 		/// Installs the validation callback, turns off revocation-list checking and then picks a
 		/// protocol set. Call it before the first request so later connections use these settings.
 		/// </summary>
-		public static void DisableCertificateChecks()
+		public static void ConfigureCertificateChecks()
 		{
 			ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ValidateCertificate);
 			ServicePointManager.CheckCertificateRevocationList = false;

@@ -35,7 +35,7 @@ namespace App
         /// True when the launcher must exit before its UI: it is older than the server allows.
         /// Otherwise a newer update from the manifest is staged.
         /// </summary>
-        public static bool ady()
+        public static bool CheckForUpdate()
         {
             UpdateChecker.UpdateCheckResult check = UpdateChecker.CheckForUpdate();
             if (check.IsOutdated)
@@ -58,7 +58,7 @@ namespace App
             }
             catch (Exception e)
             {
-                LauncherLog.LogException("UpdateService.ady", e);
+                LauncherLog.LogException("UpdateService.CheckForUpdate", e);
             }
             return false;
         }
@@ -66,7 +66,7 @@ namespace App
         /// <summary>
         /// Whether a complete update is staged.
         /// </summary>
-        public static bool adw()
+        public static bool IsUpdateStaged()
         {
             return File.Exists(Path.Combine(StagingFolder, CompleteMarker));
         }
@@ -74,7 +74,7 @@ namespace App
         /// <summary>
         /// Moves the staged files into the launcher's folder and starts the launcher again.
         /// </summary>
-        public static void adx()
+        public static void ApplyUpdate()
         {
             File.Delete(Path.Combine(StagingFolder, CompleteMarker));
             foreach (string staged in Directory.GetFiles(StagingFolder, "*", SearchOption.AllDirectories))

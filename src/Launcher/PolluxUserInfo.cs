@@ -17,17 +17,17 @@ namespace Launcher
         /// <summary>
         /// ユーザーIDの取得.
         /// </summary>
-        public bool TryLoadUserId(string address, bool option)
+        public bool TryLoadUserId(string response, bool trim)
         {
             // Cleared first so any failure path leaves UserId empty.
             UserId = "";
-            string xmlString = HttpExchange.lf(address, option);
-            if (xmlString == null) {
+            string responseText = HttpExchange.ResponseText(response, trim);
+            if (responseText == null) {
                 return false;
             }
             // A JSON reply is tried first; the pattern search below runs only if deserialization
             // returns null.
-            PolluxUserInfo obj = JsonStore<PolluxUserInfo>.Deserialize(xmlString);
+            PolluxUserInfo obj = JsonStore<PolluxUserInfo>.Deserialize(responseText);
             if (obj != null) {
                 UserId = obj.UserId;
                 return true;
@@ -37,7 +37,7 @@ namespace Launcher
             var match = (new
                 Regex(@"(UserID:)[\t ]*[0-9]+_[0-9]+",
                       RegexOptions.IgnoreCase | RegexOptions.Singleline))
-                .Matches(xmlString);
+                .Matches(responseText);
             foreach (Match m in match) {
                 int pos = m.Value.IndexOf(":");
                 // Only the first match is used. Any spaces or tabs after the colon are dropped.

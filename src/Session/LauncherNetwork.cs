@@ -33,7 +33,7 @@ namespace Session
 		}
 		public void HandleFailure(HttpExchange input)
 		{
-			if (System.Net.HttpStatusCode.Unauthorized == input.getResponceError().getErrorost_res_error_no())
+			if (System.Net.HttpStatusCode.Unauthorized == input.getResponseError().getStatusCode())
 			{
 				// The counter belongs to this handler instance, so it is shared by every retry
 				// that passes `this` along. With kNumberOfRetry set to 3, the request is re-sent
@@ -60,21 +60,21 @@ namespace Session
 
 			// Any failure that no case below maps ends as an invalid-user-info outcome.
 			AuthSession.AuthOutcome apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_INVALID_USER_INFO;
-			if (input.getResponceError().geterror_type() == System.Net.WebExceptionStatus.ProtocolError)
+			if (input.getResponseError().getErrorType() == System.Net.WebExceptionStatus.ProtocolError)
 			{
-				switch ((HttpStatus)input.getResponceError().getErrorost_res_error_no())
+				switch ((HttpStatus)input.getResponseError().getStatusCode())
 				{
 					case HttpStatus.POST_HEWPLUSIX_USERINFO_DEVICE_ID_ERROR: apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_INVALID_DEVICEID; break;
 					// A missing battle licence is still reported as a successful sign-in.
 					case HttpStatus.POST_HEWPLUSIX_USERINFO_USER_NO_BATTLE_LICENCE_ERROR: apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_SUCCESS; break;
 					case HttpStatus.POST_HEWPLUSIX_USERINFO_DEVICE_STATUS_ERROR: apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_INVALID_SESSION; break;
 					// Unmapped codes keep the default outcome. Only the response data is read.
-					default: input.getResponceError().getResponseData(); break;
+					default: input.getResponseError().getResponseData(); break;
 				}
 			}
 			else
 			{
-				input.getResponceError().getResponseData();
+				input.getResponseError().getResponseData();
 			}
 
 			// The state and id are set before doApiResultProcess, which runs on what they hold.
@@ -107,7 +107,7 @@ namespace Session
 		/// </summary>
 		public void HandleFailure(HttpExchange input)
 		{
-			if (System.Net.HttpStatusCode.Unauthorized == input.getResponceError().getErrorost_res_error_no())
+			if (System.Net.HttpStatusCode.Unauthorized == input.getResponseError().getStatusCode())
 			{
 				numberOfRetry++;
 				if (numberOfRetry < int.Parse(Launcher.Properties.Resources.kNumberOfRetry))
@@ -125,16 +125,16 @@ namespace Session
             users.TryLoadUserId(input.getResponse(), true);
 
             AuthSession.AuthOutcome apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_INVALID_USER_INFO;
-            if (input.getResponceError().geterror_type() == System.Net.WebExceptionStatus.ProtocolError)
+            if (input.getResponseError().getErrorType() == System.Net.WebExceptionStatus.ProtocolError)
             {
                 // Here the only status given its own outcome is the missing battle licence, which
                 // counts as success. Every other code stays invalid-user-info.
-                if ((HttpStatus)input.getResponceError().getErrorost_res_error_no() == HttpStatus.POST_HEWPLUSIX_USERINFO_USER_NO_BATTLE_LICENCE_ERROR) apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_SUCCESS;
-                else input.getResponceError().getResponseData();
+                if ((HttpStatus)input.getResponseError().getStatusCode() == HttpStatus.POST_HEWPLUSIX_USERINFO_USER_NO_BATTLE_LICENCE_ERROR) apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_SUCCESS;
+                else input.getResponseError().getResponseData();
             }
             else
             {
-                input.getResponceError().getResponseData();
+                input.getResponseError().getResponseData();
             }
 
 			_PolluxApi.setApiCallState(new Launcher.PolluxUserID(users.UserId));
@@ -167,7 +167,7 @@ namespace Session
 		/// </summary>
 		public void HandleFailure(HttpExchange input)
 		{
-			if (System.Net.HttpStatusCode.Unauthorized == input.getResponceError().getErrorost_res_error_no())
+			if (System.Net.HttpStatusCode.Unauthorized == input.getResponseError().getStatusCode())
 			{
 				numberOfRetry++;
 				if (numberOfRetry < int.Parse(Launcher.Properties.Resources.kNumberOfRetry))
@@ -185,18 +185,18 @@ namespace Session
             users.TryLoadUserId(input.getResponse(), true);
 
 			AuthSession.AuthOutcome apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_INVALID_USER_INFO;
-			if (input.getResponceError().geterror_type() == System.Net.WebExceptionStatus.ProtocolError)
+			if (input.getResponseError().getErrorType() == System.Net.WebExceptionStatus.ProtocolError)
 			{
-				switch ((HttpStatus)input.getResponceError().getErrorost_res_error_no())
+				switch ((HttpStatus)input.getResponseError().getStatusCode())
 				{
 					case HttpStatus.POST_HEWPLUSIX_USERINFO_USER_NO_USE_OR_SESSION_ERROR: apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_INVALID_SESSION; break;
 					case HttpStatus.POST_HEWPLUSIX_USERINFO_USER_NO_BATTLE_LICENCE_ERROR: apiCallID = AuthSession.AuthOutcome.POLLUX_HTTP_RES_SUCCESS; break;
-					default: input.getResponceError().getResponseData(); break;
+					default: input.getResponseError().getResponseData(); break;
 				}
 			}
 			else
 			{
-				input.getResponceError().getResponseData();
+				input.getResponseError().getResponseData();
 			}
 
 			_PolluxApi.setApiCallState(new Launcher.PolluxUserID(users.UserId));
