@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using App;
 using Xunit;
-using SortOrder = App.SortOrder;
+using ControlMode = App.ControlMode;
 
 namespace Launcher.Tests
 {
@@ -22,7 +22,7 @@ namespace Launcher.Tests
 
         private KeyConfig panel;
 
-        private KeyConfData Show(SortOrder mode)
+        private KeyConfData Show(ControlMode mode)
         {
             panel = new KeyConfig();
             panel.ChangeCallback = delegate { };
@@ -33,7 +33,7 @@ namespace Launcher.Tests
 
         private KeyConfData Saved()
         {
-            KeyConfData data = new KeyConfData(SortOrder.kCross);
+            KeyConfData data = new KeyConfData(ControlMode.kCross);
             panel.SaveKeyConf(ref data);
             return data;
         }
@@ -71,7 +71,7 @@ namespace Launcher.Tests
             Color selected = Color.Empty;
             List<string> seen = Ui.Run(delegate
             {
-                Show(SortOrder.kCross);
+                Show(ControlMode.kCross);
                 Click(ItemKind.MoveFront, MouseButtons.Left);
                 selected = Row(ItemKind.MoveFront).BackColor;
                 Click(ItemKind.MoveFront, MouseButtons.Left);
@@ -91,24 +91,24 @@ namespace Launcher.Tests
             KeyConfData saved = null;
             Ui.Run(delegate
             {
-                Show(SortOrder.kCross);
+                Show(ControlMode.kCross);
                 Capture(ItemKind.SuperAction);
                 Click(ItemKind.SuperAction, MouseButtons.Right);
                 saved = Saved();
             }, Ui.Dismiss);
 
-            Assert.Equal(new[] { (int)PageState.MouseRight, 0 }, new[] { saved.SuperAction, saved.GuardShot });
+            Assert.Equal(new[] { (int)MouseInput.MouseRight, 0 }, new[] { saved.SuperAction, saved.GuardShot });
             Assert.Equal("XXXXX00068", Row(ItemKind.SuperAction).Text);
         }
 
         [Theory]
-        [InlineData(SortOrder.kCross, ItemKind.SuperAction, Keys.F11, MouseButtons.None)]
-        [InlineData(SortOrder.kCross, ItemKind.SuperAction, Keys.Oem1, MouseButtons.None)]
-        [InlineData(SortOrder.kCross, ItemKind.SuperAction, Keys.None, MouseButtons.Left)]
-        [InlineData(SortOrder.kCross, ItemKind.MoveFront, Keys.None, MouseButtons.Right)]
-        [InlineData(SortOrder.kStandard, ItemKind.SuperAction, Keys.ShiftKey, MouseButtons.None)]
-        [InlineData(SortOrder.kStandard, ItemKind.SuperAction, Keys.Space, MouseButtons.None)]
-        public void ARejectedInputShowsTheMessageAndBindsNothing(SortOrder mode, ItemKind kind, Keys key, MouseButtons button)
+        [InlineData(ControlMode.kCross, ItemKind.SuperAction, Keys.F11, MouseButtons.None)]
+        [InlineData(ControlMode.kCross, ItemKind.SuperAction, Keys.Oem1, MouseButtons.None)]
+        [InlineData(ControlMode.kCross, ItemKind.SuperAction, Keys.None, MouseButtons.Left)]
+        [InlineData(ControlMode.kCross, ItemKind.MoveFront, Keys.None, MouseButtons.Right)]
+        [InlineData(ControlMode.kStandard, ItemKind.SuperAction, Keys.ShiftKey, MouseButtons.None)]
+        [InlineData(ControlMode.kStandard, ItemKind.SuperAction, Keys.Space, MouseButtons.None)]
+        public void ARejectedInputShowsTheMessageAndBindsNothing(ControlMode mode, ItemKind kind, Keys key, MouseButtons button)
         {
             KeyConfData before = null;
             KeyConfData after = null;
@@ -137,7 +137,7 @@ namespace Launcher.Tests
             KeyConfData saved = null;
             Ui.Run(delegate
             {
-                Show(SortOrder.kCross);
+                Show(ControlMode.kCross);
                 Capture(ItemKind.SuperAction);
                 using (Process holdShift = Process.Start("xdotool", "keydown Shift_L sleep 2 keyup Shift_L"))
                 {
@@ -160,8 +160,8 @@ namespace Launcher.Tests
             KeyConfData saved = null;
             Ui.Run(delegate
             {
-                Show(SortOrder.kStandard);
-                KeyConfData data = new KeyConfData(SortOrder.kCross);
+                Show(ControlMode.kStandard);
+                KeyConfData data = new KeyConfData(ControlMode.kCross);
                 data.Action = 999;
                 data.SkillA = 999;
                 panel.SaveKeyConf(ref data);

@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using App;
 using Xunit;
-using SortOrder = App.SortOrder;
+using ControlMode = App.ControlMode;
 
 namespace Launcher.Tests
 {
@@ -29,7 +29,7 @@ namespace Launcher.Tests
             OptionController saved = new OptionController();
             saved.WindowMode = false;
             saved.GraphicsQuality = 1;
-            saved.ControlMode = SortOrder.kCross;
+            saved.ControlMode = ControlMode.kCross;
             saved.KeyConf.MoveFront = 'Y';
             Assert.True(saved.SaveOptions(path));
             Assert.True(saved.ExportOptions("LauncherOption.dat"));
@@ -43,15 +43,15 @@ namespace Launcher.Tests
             {
                 Assert.False(loaded.WindowMode);
                 Assert.Equal(1, loaded.GraphicsQuality);
-                Assert.Equal(SortOrder.kCross, loaded.ControlMode);
+                Assert.Equal(ControlMode.kCross, loaded.ControlMode);
                 Assert.Equal('Y', loaded.KeyConf.MoveFront);
             }
         }
 
         [Theory]
-        [InlineData(DialogResult.Yes, SortOrder.kStandard, 'W')]
-        [InlineData(DialogResult.No, SortOrder.kCross, 'Y')]
-        public void AFileWithoutControlModeAsksOnce(DialogResult answer, SortOrder mode, char moveFront)
+        [InlineData(DialogResult.Yes, ControlMode.kStandard, 'W')]
+        [InlineData(DialogResult.No, ControlMode.kCross, 'Y')]
+        public void AFileWithoutControlModeAsksOnce(DialogResult answer, ControlMode mode, char moveFront)
         {
             OptionController saved = new OptionController();
             saved.KeyConf.MoveFront = 'Y';
@@ -70,8 +70,8 @@ namespace Launcher.Tests
         public void KeysMissingFromAnOlderFileTakeTheDefaultsUnlessTaken()
         {
             OptionController saved = new OptionController();
-            saved.ControlMode = SortOrder.kCross;
-            saved.KeyConf = new KeyConfData(SortOrder.kCross);
+            saved.ControlMode = ControlMode.kCross;
+            saved.KeyConf = new KeyConfData(ControlMode.kCross);
             saved.KeyConf.GameMenu = 'M';
             WriteEncoded(saved.SerializeOptions().Replace("\"MapMenu\":77,", "").Replace("\"VoiceMacro\":86,", ""));
 
@@ -85,8 +85,8 @@ namespace Launcher.Tests
         [Fact]
         public void DefaultKeysFollowTheControlModeAndTheFrenchLayout()
         {
-            KeyConfData cross = new KeyConfData(SortOrder.kCross);
-            KeyConfData standard = new KeyConfData(SortOrder.kStandard);
+            KeyConfData cross = new KeyConfData(ControlMode.kCross);
+            KeyConfData standard = new KeyConfData(ControlMode.kStandard);
             Assert.Equal(new[] { (int)'3', 97 }, new[] { cross.SkillA, cross.ChangeSkillA1 });
             Assert.Equal(new[] { 0, (int)'1' }, new[] { standard.SkillA, standard.ChangeSkillA1 });
 
@@ -94,9 +94,9 @@ namespace Launcher.Tests
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
             try
             {
-                KeyConfData azerty = new KeyConfData(SortOrder.kStandard);
+                KeyConfData azerty = new KeyConfData(ControlMode.kStandard);
                 Assert.Equal(new[] { (int)'Z', 'Q', 'A' }, new[] { azerty.MoveFront, azerty.MoveLeft, azerty.CameraReset });
-                Assert.Equal('Z', new KeyConfData(SortOrder.kCross).MoveFront);
+                Assert.Equal('Z', new KeyConfData(ControlMode.kCross).MoveFront);
             }
             finally
             {

@@ -117,7 +117,7 @@ namespace App
 	/// <summary>
 	/// The mouse input stored beside a key; None is 0.
 	/// </summary>
-	public enum PageState
+	public enum MouseInput
 	{
 		None,
 		MouseLeft = 256,
@@ -171,7 +171,7 @@ namespace App
 		TeamSkillJoin,
 		Max
 	}
-	public enum FlagState
+	public enum KeySlot
 	{
 		None,
 		On
@@ -179,7 +179,7 @@ namespace App
 	/// <summary>
 	/// The control mode; kUnknown (-1) marks an options file that had no ControlMode.
 	/// </summary>
-	public enum SortOrder
+	public enum ControlMode
 	{
 		kUnknown = -1,
 		kStandard,
@@ -237,7 +237,7 @@ namespace App
 		Critical,
 		Fatal
 	}
-	public enum ToggleMode
+	public enum ScrollDirection
 	{
 		kVertical,
 		kReverse

@@ -116,7 +116,7 @@ namespace App
         /// <summary>
         /// スキル選択中のスクロール操作の向き.
         /// </summary>
-        public ToggleMode SkillScrollDirection
+        public ScrollDirection SkillScrollDirection
         {
             get { return optionInfo.Configuration.SkillScrollDirection; }
             set { optionInfo.Configuration.SkillScrollDirection = value; }
@@ -125,7 +125,7 @@ namespace App
         /// <summary>
         /// 操作モード.
         /// </summary>
-        public SortOrder ControlMode
+        public ControlMode ControlMode
         {
             get { return optionInfo.Configuration.ControlMode; }
             set { optionInfo.Configuration.ControlMode = value; }
@@ -179,7 +179,7 @@ namespace App
             LauncherLog.LogInfo("OptionCtrl.LoadFrom: " + DescribeOptions(optionInfo));
 
             // 操作モードが kUnknown の場合はダイアログを表示して操作モードを尋ねる.
-            if (SortOrder.kUnknown == optionInfo.Configuration.ControlMode)
+            if (ControlMode.kUnknown == optionInfo.Configuration.ControlMode)
             {
                 // ControlMode is forced to kUnknown at the start of deserialization, so it is
                 // still kUnknown here whenever the file had no ControlMode entry.
@@ -189,7 +189,7 @@ namespace App
                 if (DialogResult.Yes == result) {
                     // Yes means the standard scheme, and only that answer discards the saved keys
                     // in favour of the kStandard defaults.
-                    optionInfo.Configuration.ControlMode = SortOrder.kStandard;
+                    optionInfo.Configuration.ControlMode = ControlMode.kStandard;
                     LauncherLog.LogInfo("OptionCtrl.LoadFrom: resetting keys to the kStandard defaults.");
                     // キーコンフィグをすべてデフォルトにする
                     optionInfo.Configuration.KeyConf.LoadKeys(optionInfo.Configuration.ControlMode);
@@ -197,7 +197,7 @@ namespace App
                 else {
                     // Any other answer, including a closed dialog, selects kCross and keeps the
                     // saved keys.
-                    optionInfo.Configuration.ControlMode = SortOrder.kCross;
+                    optionInfo.Configuration.ControlMode = ControlMode.kCross;
                 }
             }
 

@@ -89,7 +89,7 @@ namespace Launcher
             SetDefaults();                // 現状値を初期化する
             // Marks the mode as unset so the loader can tell when the file had no ControlMode and
             // ask the user.
-            ControlMode = SortOrder.kUnknown;
+            ControlMode = ControlMode.kUnknown;
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace Launcher
             graphicsQuality = int.Parse(Resources.kGraphicsQualityDefaultValue);
             hideGamePadInfo = bool.Parse(Resources.kDefaultHideGamePad);
             mouseSensitivity = int.Parse(Resources.kMouseSensitivityDefaultValue);
-            SkillScrollDirection = ToggleMode.kVertical;
-            ControlMode = SortOrder.kStandard;
+            SkillScrollDirection = ScrollDirection.kVertical;
+            ControlMode = ControlMode.kStandard;
             // The key set is built from the mode set on the line before, so these two lines must
             // stay in this order.
             keyConf = new KeyConfData(ControlMode);
@@ -179,29 +179,29 @@ namespace Launcher
         /// <summary>
         /// スクロール操作の向き指定.
         /// </summary>
-        public ToggleMode SkillScrollDirection
+        public ScrollDirection SkillScrollDirection
         {
             get
             {
                 if (skillScrollReversed)
                 {
-                    return ToggleMode.kReverse;
+                    return ScrollDirection.kReverse;
                 }
-                return ToggleMode.kVertical;
+                return ScrollDirection.kVertical;
             }
-            // Only kReverse sets the stored flag; every other ToggleMode value is saved as false
+            // Only kReverse sets the stored flag; every other ScrollDirection value is saved as false
             // and reads back as kVertical.
-            set { skillScrollReversed = value == ToggleMode.kReverse; }
+            set { skillScrollReversed = value == ScrollDirection.kReverse; }
         }
 
         /// <summary>
         /// 操作の種類.
         /// </summary>
-        public SortOrder ControlMode
+        public ControlMode ControlMode
         {
             // The mode is stored as an int so the file holds a number; a number outside the enum
             // is cast through unchecked.
-            get { return (SortOrder)controlMode; }
+            get { return (ControlMode)controlMode; }
             set { controlMode = (int)value; }
         }
 

@@ -85,9 +85,9 @@ namespace Launcher
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public KeyConfData(SortOrder type)
+		public KeyConfData(ControlMode controlMode)
 		{
-			LoadKeys(type);
+			LoadKeys(controlMode);
 		}
 
 		/// <summary>
@@ -111,9 +111,9 @@ namespace Launcher
 		/// Call after loading saved settings: each field still at -1 takes the default for this
 		/// layout, or 0 when that default key is already bound elsewhere.
 		/// </summary>
-		public void MergeDefaults(SortOrder sortOrder)
+		public void MergeDefaults(ControlMode controlMode)
 		{
-			KeyConfData defaultKeyConfData = new KeyConfData(sortOrder);
+			KeyConfData defaultKeyConfData = new KeyConfData(controlMode);
 			foreach (var field in this.GetType().GetFields())
 			{
 				if (typeof(int) == field.FieldType)
@@ -289,11 +289,11 @@ namespace Launcher
 		/// <summary>
 		/// 生成時にキー情報をデフォルトに設定
 		/// </summary>
-		public void LoadKeys(SortOrder sortOrder)
+		public void LoadKeys(ControlMode controlMode)
 		{
 			// Every ItemKind used below must exist in both maps, or the dictionary lookup throws
 			// KeyNotFoundException.
-			Dictionary<ItemKind, int> btn_conf = GetKeyMapForLayout(sortOrder);
+			Dictionary<ItemKind, int> btn_conf = GetKeyMapForLayout(controlMode);
 
 			this.MoveFront = btn_conf[ItemKind.MoveFront];
 			this.MoveBack = btn_conf[ItemKind.MoveBack];
@@ -333,7 +333,7 @@ namespace Launcher
 			this.TeamSkillJoin = btn_conf[ItemKind.TeamSkillJoin];
 		}
 
-		static public Dictionary<ItemKind, int> GetKeyMapForLayout(SortOrder sortOrder)
+		static public Dictionary<ItemKind, int> GetKeyMapForLayout(ControlMode controlMode)
 		{
 			// Only an exact match with the French culture name picks AZERTY; the invariant culture
 			// has an empty name and takes the default maps.
@@ -341,14 +341,14 @@ namespace Launcher
 			{
 				// Any scheme other than kCross uses the alternate map, matching
 				// KeyBinding.ForLayout, which also falls back only for unknown values.
-				if (SortOrder.kCross != sortOrder)
+				if (ControlMode.kCross != controlMode)
 					return GetAlternateAzertyKeyMap();
 				else
 					return GetAzertyKeyMap();
 			}
 			else
 			{
-				if (SortOrder.kCross != sortOrder)
+				if (ControlMode.kCross != controlMode)
 					return GetAlternateKeyMap();
 				else
 					return GetDefaultKeyMap();

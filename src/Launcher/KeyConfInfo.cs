@@ -24,12 +24,12 @@ namespace Launcher
 
         private ItemKind kind;
         private Button button;
-        private FlagState slot;
+        private KeySlot slot;
         private BindState state = BindState.Idle;
         private Keys key = Keys.None;
-        private PageState extendKey = PageState.None;
+        private MouseInput extendKey = MouseInput.None;
 
-        public KeyConfInfo(ItemKind kind, Button button, FlagState slot)
+        public KeyConfInfo(ItemKind kind, Button button, KeySlot slot)
         {
             this.kind = kind;
             this.button = button;
@@ -41,7 +41,7 @@ namespace Launcher
             return kind;
         }
 
-        public FlagState Slot()
+        public KeySlot Slot()
         {
             return slot;
         }
@@ -66,12 +66,12 @@ namespace Launcher
             key = value;
         }
 
-        public PageState ExtendKey()
+        public MouseInput ExtendKey()
         {
             return extendKey;
         }
 
-        public void SetExtendKey(PageState value)
+        public void SetExtendKey(MouseInput value)
         {
             extendKey = value;
         }
@@ -82,7 +82,7 @@ namespace Launcher
         /// </summary>
         public int Code()
         {
-            return PageState.None != extendKey ? (int)extendKey : (int)key;
+            return MouseInput.None != extendKey ? (int)extendKey : (int)key;
         }
 
         /// <summary>
@@ -90,23 +90,23 @@ namespace Launcher
         /// </summary>
         public void SetCode(int code)
         {
-            bool isMouseInput = (int)PageState.MouseLeft <= code;
+            bool isMouseInput = (int)MouseInput.MouseLeft <= code;
             key = isMouseInput ? Keys.None : (Keys)code;
-            extendKey = isMouseInput ? (PageState)code : PageState.None;
+            extendKey = isMouseInput ? (MouseInput)code : MouseInput.None;
         }
 
         /// <summary>
         /// Shows the bound input's name (a key missing from the table shows its own name) and
         /// colours Selected and Capturing rows.
         /// </summary>
-        public void UpdateText(Dictionary<Keys, string> keyNames, Dictionary<PageState, string> extendKeyNames)
+        public void UpdateText(Dictionary<Keys, string> keyNames, Dictionary<MouseInput, string> extendKeyNames)
         {
             if (null == button)
             {
                 return;
             }
             string text;
-            if (PageState.None != extendKey || Keys.None == key)
+            if (MouseInput.None != extendKey || Keys.None == key)
             {
                 text = extendKeyNames.TryGetValue(extendKey, out text) ? text : extendKey.ToString();
             }

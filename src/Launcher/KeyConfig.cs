@@ -22,7 +22,7 @@
        /// Display names for mouse buttons and wheel directions, keyed by the extended input value
        /// stored beside the keyboard key.
        /// </summary>
-       private System.Collections.Generic.Dictionary<App.PageState, string> extendKeyNames;
+       private System.Collections.Generic.Dictionary<App.MouseInput, string> extendKeyNames;
        /// <summary>
        /// Buttons and labels created for the current layout, kept so ClearKeyControls removes
        /// exactly these and leaves the designer controls in place.
@@ -37,12 +37,12 @@
        /// Kept separately from the combo box because the box only exists in mouse layout; the value
        /// survives switching layouts and is pushed into the box when it is recreated.
        /// </summary>
-       private App.ToggleMode scrollDirection;
+       private App.ScrollDirection scrollDirection;
        /// <summary>
        /// Starts as kUnknown until SetMode runs; SaveKeyConf uses it to pick the default map, so
        /// saving before SetMode uses the kUnknown layout's defaults.
        /// </summary>
-       private App.SortOrder mode = App.SortOrder.kUnknown;
+       private App.ControlMode mode = App.ControlMode.kUnknown;
 
        /// <summary>
        /// Invoked on every state change without a null check, so it must be assigned before any row
@@ -135,11 +135,11 @@
        }
 
 
-       public App.ToggleMode ScrollDirection
+       public App.ScrollDirection ScrollDirection
        {
          get
          {
-           App.ToggleMode result = this.scrollDirection;
+           App.ScrollDirection result = this.scrollDirection;
            return result;
          }
          set
@@ -152,7 +152,7 @@
              return;
            }
            // The enum value is used as the item index, so the order of items added in
-           // CreateKeyControls must match the order of ToggleMode values.
+           // CreateKeyControls must match the order of ScrollDirection values.
            this.scrollDirectionComboBox.SelectedIndex = (int)this.scrollDirection;
          }
        }
@@ -163,7 +163,7 @@
        /// LoadKeyConf has to be called afterwards to show saved bindings.
        /// </summary>
        public void
-             SetMode(App.SortOrder newMode)
+             SetMode(App.ControlMode newMode)
        {
          {
            // Clearing first keeps rows from two layouts from stacking and empties keyInfos so
@@ -180,7 +180,7 @@
        /// the rows.
        /// </summary>
        private void
-             CreateKeyControls(App.SortOrder newMode)
+             CreateKeyControls(App.ControlMode newMode)
        {
          {
            App.KeyBinding[] bindings = App.KeyBinding.ForLayout(newMode);
@@ -196,7 +196,7 @@
            int top = 135;
            int rowHeight = 26;
            int margin = 3;
-           if (App.SortOrder.kStandard == newMode)
+           if (App.ControlMode.kStandard == newMode)
            {
              this.scrollDirectionLabel = new System.Windows.Forms.Label();
              this.scrollDirectionLabel.AutoSize = true;
@@ -774,46 +774,46 @@
                }
              };
            // None is listed so a row without a mouse binding still has a name to show.
-           this.extendKeyNames = new System.Collections.Generic.Dictionary<App.PageState, string>
+           this.extendKeyNames = new System.Collections.Generic.Dictionary<App.MouseInput, string>
              {
 
                {
-                 App.PageState.None,
+                 App.MouseInput.None,
                  global::Launcher.Properties.Resources.kKeyConfExtendKeysNone
                },
 
                {
-                 App.PageState.MouseLeft,
+                 App.MouseInput.MouseLeft,
                  global::Launcher.Properties.Resources.XXXXX00067
                },
 
                {
-                 App.PageState.MouseRight,
+                 App.MouseInput.MouseRight,
                  global::Launcher.Properties.Resources.XXXXX00068
                },
 
                {
-                 App.PageState.MouseMiddle,
+                 App.MouseInput.MouseMiddle,
                  global::Launcher.Properties.Resources.XXXXX00069
                },
 
                {
-                 App.PageState.MouseX1,
+                 App.MouseInput.MouseX1,
                  global::Launcher.Properties.Resources.XXXXX00070
                },
 
                {
-                 App.PageState.MouseX2,
+                 App.MouseInput.MouseX2,
                  global::Launcher.Properties.Resources.XXXXX00071
                },
 
                {
-                 App.PageState.WheelUp,
+                 App.MouseInput.WheelUp,
                  global::Launcher.Properties.Resources.XXXXX00072
                },
 
                {
-                 App.PageState.WheelDown,
+                 App.MouseInput.WheelDown,
                  global::Launcher.Properties.Resources.XXXXX00073
                }
              };
@@ -846,7 +846,7 @@
        /// replaces the earlier entry, and the entry is still made when button is null.
        /// </summary>
        private bool
-             SetupButton(App.ItemKind kind, System.Windows.Forms.Button button, App.FlagState slot)
+             SetupButton(App.ItemKind kind, System.Windows.Forms.Button button, App.KeySlot slot)
        {
          {
            if (null != button)
@@ -870,7 +870,7 @@
              AssignKey(System.Windows.Forms.Keys key)
        {
          {
-           return this.AssignInput(key, App.PageState.None);
+           return this.AssignInput(key, App.MouseInput.None);
          }
        }
 
@@ -880,7 +880,7 @@
        /// both.
        /// </summary>
        private bool
-             AssignExtendKey(App.PageState extendKey)
+             AssignExtendKey(App.MouseInput extendKey)
        {
          {
            return this.AssignInput(System.Windows.Forms.Keys.None, extendKey);
@@ -900,23 +900,23 @@
            {
            case System.Windows.Forms.MouseButtons.Left:
 
-             return this.AssignExtendKey(App.PageState.MouseLeft);
+             return this.AssignExtendKey(App.MouseInput.MouseLeft);
 
            case System.Windows.Forms.MouseButtons.Right:
 
-             return this.AssignExtendKey(App.PageState.MouseRight);
+             return this.AssignExtendKey(App.MouseInput.MouseRight);
 
            case System.Windows.Forms.MouseButtons.Middle:
 
-             return this.AssignExtendKey(App.PageState.MouseMiddle);
+             return this.AssignExtendKey(App.MouseInput.MouseMiddle);
 
            case System.Windows.Forms.MouseButtons.XButton1:
 
-             return this.AssignExtendKey(App.PageState.MouseX1);
+             return this.AssignExtendKey(App.MouseInput.MouseX1);
 
            case System.Windows.Forms.MouseButtons.XButton2:
 
-             return this.AssignExtendKey(App.PageState.MouseX2);
+             return this.AssignExtendKey(App.MouseInput.MouseX2);
 
            default:
 
@@ -931,7 +931,7 @@
        /// drives only one action per slot. Rows in other slots keep theirs.
        /// </summary>
        private void
-             ClearDuplicates(System.Windows.Forms.Keys key, App.PageState extendKey, App.FlagState slot)
+             ClearDuplicates(System.Windows.Forms.Keys key, App.MouseInput extendKey, App.KeySlot slot)
        {
          {
            foreach (System.Collections.Generic.KeyValuePair<App.ItemKind, KeyConfInfo> current in this.keyInfos)
@@ -946,17 +946,17 @@
                if (System.Windows.Forms.Keys.None != key && current.Value.Key() == key)
                {
                  current.Value.SetKey(System.Windows.Forms.Keys.None);
-                 current.Value.SetExtendKey(App.PageState.None);
+                 current.Value.SetExtendKey(App.MouseInput.None);
                  current.Value.UpdateText(this.keyNames, this.extendKeyNames);
                }
                else
                {
-                 // Likewise PageState.None is skipped so assigning a keyboard key leaves rows
+                 // Likewise MouseInput.None is skipped so assigning a keyboard key leaves rows
                  // without a mouse input alone.
-                 if (App.PageState.None != extendKey && current.Value.ExtendKey() == extendKey)
+                 if (App.MouseInput.None != extendKey && current.Value.ExtendKey() == extendKey)
                  {
                    current.Value.SetKey(System.Windows.Forms.Keys.None);
-                   current.Value.SetExtendKey(App.PageState.None);
+                   current.Value.SetExtendKey(App.MouseInput.None);
                    current.Value.UpdateText(this.keyNames, this.extendKeyNames);
                  }
                }
@@ -992,7 +992,7 @@
        /// selected row also binds it. Returns false when no row is waiting.
        /// </summary>
        private bool
-             AssignInput(System.Windows.Forms.Keys key, App.PageState extendKey)
+             AssignInput(System.Windows.Forms.Keys key, App.MouseInput extendKey)
        {
          {
            foreach (System.Collections.Generic.KeyValuePair<App.ItemKind, KeyConfInfo> current in this.keyInfos)
@@ -1268,7 +1268,7 @@
          {
            // In mouse layout Shift and Space cannot be bound at all. The check uses ShiftKey, so
            // it also covers both sides of Shift.
-           if (App.SortOrder.kStandard == this.mode && (System.Windows.Forms.Keys.ShiftKey == e.KeyCode || System.Windows.Forms.Keys.Space == e.KeyCode))
+           if (App.ControlMode.kStandard == this.mode && (System.Windows.Forms.Keys.ShiftKey == e.KeyCode || System.Windows.Forms.Keys.Space == e.KeyCode))
            {
              MessageBox2.Show(global::Launcher.Properties.Resources.XXXXX00035, global::Launcher.Properties.Resources.kApplicationName);
            }
@@ -1375,8 +1375,8 @@
              OnScrollDirectionChanged(object sender, System.EventArgs e)
        {
          {
-           // Relies on item order matching ToggleMode values, as in the setter.
-           this.scrollDirection = (App.ToggleMode)this.scrollDirectionComboBox.SelectedIndex;
+           // Relies on item order matching ScrollDirection values, as in the setter.
+           this.scrollDirection = (App.ScrollDirection)this.scrollDirectionComboBox.SelectedIndex;
          }
        }
 
