@@ -54,17 +54,17 @@ namespace Launcher.Tests
         }
 
         [Fact]
-        public void ANavigateHandlerCancelsTheNavigation()
+        public void ANavigateErrorHandlerCancelsTheNavigation()
         {
             bool cancelled = false;
             Ui.Run(delegate
             {
                 using (BrowserControl browser = new BrowserControl())
                 {
-                    browser.AddNavigateHandler(delegate (object sender, NavigationEventArgs e) { e.Cancel = true; });
+                    browser.AddNavigateErrorHandler(delegate (object sender, NavigateErrorEventArgs e) { e.Cancel = true; });
                     Type sinkType = typeof(BrowserControl).GetNestedType("DocumentEventSink", BindingFlags.NonPublic);
                     object[] args = { null, "http://127.0.0.1:8086/", "", 0, false };
-                    sinkType.GetMethod("BeforeNavigate").Invoke(Activator.CreateInstance(sinkType, browser), args);
+                    sinkType.GetMethod("NavigateError").Invoke(Activator.CreateInstance(sinkType, browser), args);
                     cancelled = (bool)args[4];
                 }
             }, Ui.Dismiss);

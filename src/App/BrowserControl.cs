@@ -12,7 +12,7 @@ namespace App
 			this.eventSink = new App.BrowserControl.DocumentEventSink(this);
 			// The base sink must be created first, because ActiveXInstance has to exist before a
 			// connection point can be advised on it.
-			this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ActiveXInstance, this.eventSink, typeof(App.IBrowserEvents));
+			this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ActiveXInstance, this.eventSink, typeof(App.DWebBrowserEvents2));
 		}
 		[System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
 		protected override void DetachSink()
@@ -26,67 +26,67 @@ namespace App
 			}
 			base.DetachSink();
 		}
-		public void AddNavigateHandler(App.NavigateEventHandler value)
+		public void AddNavigateErrorHandler(App.NavigateErrorEventHandler value)
 		{
-			App.NavigateEventHandler current = this.navigateHandler;
-			App.NavigateEventHandler previous;
+			App.NavigateErrorEventHandler current = this.navigateErrorHandler;
+			App.NavigateErrorEventHandler previous;
 			// This is a lock-free add. If another thread swapped the field between the read and
 			// the CompareExchange, the loop retries against the newer delegate, so no concurrent
 			// subscription is lost.
 			do {
 				previous = current;
-				App.NavigateEventHandler combined = (App.NavigateEventHandler)System.Delegate.Combine(previous, value);
-				current = System.Threading.Interlocked.CompareExchange<App.NavigateEventHandler>(ref this.navigateHandler, combined, previous);
+				App.NavigateErrorEventHandler combined = (App.NavigateErrorEventHandler)System.Delegate.Combine(previous, value);
+				current = System.Threading.Interlocked.CompareExchange<App.NavigateErrorEventHandler>(ref this.navigateErrorHandler, combined, previous);
 			}
 			while (current != previous);
 		}
-		public void RemoveNavigateHandler(App.NavigateEventHandler value)
+		public void RemoveNavigateErrorHandler(App.NavigateErrorEventHandler value)
 		{
-			App.NavigateEventHandler current = this.navigateHandler;
-			App.NavigateEventHandler previous;
+			App.NavigateErrorEventHandler current = this.navigateErrorHandler;
+			App.NavigateErrorEventHandler previous;
 			do {
 				previous = current;
 				// Removing a handler that was never added returns the same delegate, so the field
 				// stays unchanged.
-				App.NavigateEventHandler remaining = (App.NavigateEventHandler)System.Delegate.Remove(previous, value);
-				current = System.Threading.Interlocked.CompareExchange<App.NavigateEventHandler>(ref this.navigateHandler, remaining, previous);
+				App.NavigateErrorEventHandler remaining = (App.NavigateErrorEventHandler)System.Delegate.Remove(previous, value);
+				current = System.Threading.Interlocked.CompareExchange<App.NavigateErrorEventHandler>(ref this.navigateErrorHandler, remaining, previous);
 			}
 			while (current != previous);
 		}
-		protected virtual void OnNavigate(App.NavigationEventArgs e)
+		protected virtual void OnNavigateError(App.NavigateErrorEventArgs e)
 		{
-			App.NavigateEventHandler handler = this.navigateHandler;
+			App.NavigateErrorEventHandler handler = this.navigateErrorHandler;
 			if (handler != null) {
 				handler(this, e);
 			}
 		}
 		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
 		private App.BrowserControl.DocumentEventSink eventSink;
-		private App.NavigateEventHandler navigateHandler;
-		private class DocumentEventSink : System.Runtime.InteropServices.StandardOleMarshalObject, App.IBrowserEvents
+		private App.NavigateErrorEventHandler navigateErrorHandler;
+		private class DocumentEventSink : System.Runtime.InteropServices.StandardOleMarshalObject, App.DWebBrowserEvents2
 		{
 			public DocumentEventSink(App.BrowserControl owner)
 			{
 				this.owner = owner;
 			}
-			public void BeforeNavigate(object browser, ref object url, ref object frame, ref object statusCode, ref bool cancel)
+			public void NavigateError(object browser, ref object url, ref object frame, ref object statusCode, ref bool cancel)
 			{
 				// The COM variants must hold a string, a string and a boxed int. Any other content
 				// makes the cast or unbox throw InvalidCastException inside the COM callback.
-				App.NavigationEventArgs args = new App.NavigationEventArgs((string)url, (string)frame, (int)statusCode, cancel);
-				this.owner.OnNavigate(args);
+				App.NavigateErrorEventArgs args = new App.NavigateErrorEventArgs((string)url, (string)frame, (int)statusCode, cancel);
+				this.owner.OnNavigateError(args);
 				cancel = args.Cancel;
 			}
 			private App.BrowserControl owner;
 		}
 	}
-	public class NavigationEventArgs : System.EventArgs
+	public class NavigateErrorEventArgs : System.EventArgs
 	{
-		public NavigationEventArgs(string url, string targetFrame, int flags, bool cancel)
+		public NavigateErrorEventArgs(string url, string targetFrame, int statusCode, bool cancel)
 		{
 			this.url = url;
 			this.targetFrame = targetFrame;
-			this.flags = flags;
+			this.statusCode = statusCode;
 			this.cancel = cancel;
 		}
 		public string Url
@@ -99,10 +99,10 @@ namespace App
 			get { return this.targetFrame; }
 			set { this.targetFrame = value; }
 		}
-		public int Flags
+		public int StatusCode
 		{
-			get { return this.flags; }
-			set { this.flags = value; }
+			get { return this.statusCode; }
+			set { this.statusCode = value; }
 		}
 		public bool Cancel
 		{
@@ -111,7 +111,7 @@ namespace App
 		}
 		private string url;
 		private string targetFrame;
-		private int flags;
+		private int statusCode;
 		private bool cancel;
 	}
 	/// <summary>
@@ -251,14 +251,14 @@ namespace App
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	[System.Runtime.InteropServices.Guid("34A715A0-6587-11D0-924A-0020AFC7AC4D")]
-	public interface IBrowserEvents
+	public interface DWebBrowserEvents2
 	{
 		/// <summary>
 		/// Dispatch id 271 on the interface with this GUID is the only member the sink handles.
 		/// Other events from the same interface reach no code here.
 		/// </summary>
 		[System.Runtime.InteropServices.DispId(271)]
-		void BeforeNavigate([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object browser, [System.Runtime.InteropServices.In] ref object url, [System.Runtime.InteropServices.In] ref object frame, [System.Runtime.InteropServices.In] ref object statusCode, [System.Runtime.InteropServices.Out, System.Runtime.InteropServices.In] ref bool cancel);
+		void NavigateError([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object browser, [System.Runtime.InteropServices.In] ref object url, [System.Runtime.InteropServices.In] ref object frame, [System.Runtime.InteropServices.In] ref object statusCode, [System.Runtime.InteropServices.Out, System.Runtime.InteropServices.In] ref bool cancel);
 	}
-	public delegate void NavigateEventHandler(object sender, App.NavigationEventArgs e);
+	public delegate void NavigateErrorEventHandler(object sender, App.NavigateErrorEventArgs e);
 }

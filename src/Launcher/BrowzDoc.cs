@@ -51,7 +51,7 @@ namespace Launcher
 			viewer_.Navigated +=new WebBrowserNavigatedEventHandler(OnWebBrowserNavigatedEventHandler);
 			viewer_.Navigating +=new WebBrowserNavigatingEventHandler(OnWebBrowserNavigatingEventHandler);
 
-			viewer_.AddNavigateHandler(new App.NavigateEventHandler(OnWebBrowserNavigateError));
+			viewer_.AddNavigateErrorHandler(new App.NavigateErrorEventHandler(OnWebBrowserNavigateError));
 
 			// The browser has to be added before the placeholder is hidden, or that area of the
 			// form is left blank.
@@ -117,7 +117,7 @@ namespace Launcher
 		/// <summary>
 		/// WEBページ表示失敗時のイベントハンドラ.
 		/// </summary>
-		private void OnWebBrowserNavigateError(Object sender, NavigationEventArgs e)
+		private void OnWebBrowserNavigateError(Object sender, NavigateErrorEventArgs e)
 		{			
 		}
 	}
