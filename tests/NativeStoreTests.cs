@@ -26,11 +26,11 @@ namespace Launcher.Tests
             Assert.True(LauncherNative.TryGetUserFilePath(ref path, "options.dat"));
 
             Assert.True(JsonStore<OptionInfo>.SaveToFile(path, saved));
-            Assert.True(JsonStore<OptionInfo>.SaveToPath("options.dat", saved));
+            Assert.True(JsonStore<OptionInfo>.SaveToRemoteStorage("options.dat", saved));
 
             Assert.Equal(4, JsonStore<OptionInfo>.LoadFromFile(path).Configuration.GraphicsQuality);
-            Assert.Equal(1600, JsonStore<OptionInfo>.LoadFromStream("options.dat").Configuration.DisplayMode.Width);
-            Assert.Null(JsonStore<OptionInfo>.LoadFromStream("missing.dat"));
+            Assert.Equal(1600, JsonStore<OptionInfo>.LoadFromRemoteStorage("options.dat").Configuration.DisplayMode.Width);
+            Assert.Null(JsonStore<OptionInfo>.LoadFromRemoteStorage("missing.dat"));
         }
 
         [Theory]

@@ -35,7 +35,7 @@ namespace Launcher.Tests
             Assert.True(saved.ExportOptions("LauncherOption.dat"));
 
             OptionController fromCloud = new OptionController();
-            Assert.True(fromCloud.DeserializeOptionsFromFile("LauncherOption.dat"));
+            Assert.True(fromCloud.DeserializeOptionsFromRemoteStorage("LauncherOption.dat"));
             OptionController fromFolder = new OptionController();
             Assert.True(fromFolder.DeserializeOptions(path));
 

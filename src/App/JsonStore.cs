@@ -90,13 +90,13 @@ namespace App
 				return null;
 			}
 
-			uint regDataLength = LauncherNative.GetFileSize(key);
-			if (regDataLength <= 0)
+			uint fileSize = LauncherNative.GetFileSize(key);
+			if (fileSize <= 0)
 			{
 				return null;
 			}
 
-			byte[] bytes = new byte[regDataLength];
+			byte[] bytes = new byte[fileSize];
 			bool hasData = LauncherNative.ReadFile(key, ref bytes);
 			if (!hasData)
 			{
@@ -111,20 +111,20 @@ namespace App
 		/// </summary>
 		/// <param name="key"></param>
 		/// <returns></returns>
-		public static T LoadFromStream(string key)
+		public static T LoadFromRemoteStorage(string key)
 		{
 			if (!LauncherNative.RemoteStorageFileExists(key))
 			{
 				return null;
 			}
 
-			int regDataLength = LauncherNative.RemoteStorageFileSize(key);
-			if (regDataLength <= 0)
+			int fileSize = LauncherNative.RemoteStorageFileSize(key);
+			if (fileSize <= 0)
 			{
 				return null;
 			}
 
-			byte[] bytes = new byte[regDataLength];
+			byte[] bytes = new byte[fileSize];
 			// A negative count marks failure; a short read is not detected and the buffer is
 			// decoded as allocated.
 			int length = LauncherNative.RemoteStorageReadFile(key, ref bytes);
@@ -183,7 +183,7 @@ namespace App
 		/// <param name="key"></param>
 		/// <param name="dataContract"></param>
 		/// <returns></returns>
-		public static bool SaveToPath(string key, T dataContract)
+		public static bool SaveToRemoteStorage(string key, T dataContract)
 		{
 			byte[] bytes = SerializeToBytes(dataContract);
 
@@ -221,7 +221,7 @@ namespace App
 
 		/// <summary>
 		/// Load and Save use local files only; the remote storage paths are reached only through
-		/// LoadFromStream and SaveToPath.
+		/// LoadFromRemoteStorage and SaveToRemoteStorage.
 		/// </summary>
 		public static T Load(string key)
 		{

@@ -87,7 +87,7 @@ namespace App
         /// <remarks>
         /// ゲームパッド情報の隠蔽指定を反転して返す.
         /// </remarks>
-        public bool HideGamePadInfo()
+        public bool GamePadInfoShown()
         {
             // The stored flag means hide, while this method reports whether the info is shown, so
             // the value is inverted here and in the setter.
@@ -98,7 +98,7 @@ namespace App
         /// ゲームパッド情報の表示状態の設定.
         /// </summary>
         /// <param name="value">ゲームパッド情報の表示状態.</param>
-        public void HideGamePadInfo(bool value)
+        public void GamePadInfoShown(bool value)
         {
             // Callers pass the shown state; it is stored inverted as the hide flag.
             optionInfo.Configuration.HideGamePadInfo = !value;
@@ -153,12 +153,12 @@ namespace App
         }
 
         /// <summary>
-        /// ファイルから読み込む.
+        /// リモートストレージから読み込む.
         /// </summary>
         /// <param name="source">読み込み元.</param>
-        public bool DeserializeOptionsFromFile(string source)
+        public bool DeserializeOptionsFromRemoteStorage(string source)
         {
-            return LoadFrom(JsonStore<OptionInfo>.LoadFromStream(source));
+            return LoadFrom(JsonStore<OptionInfo>.LoadFromRemoteStorage(source));
         }
 
         /// <summary>
@@ -229,13 +229,13 @@ namespace App
         /// </summary>
         public bool SaveOptions(string destination)
         {
-            // SaveToFile and SaveToPath are separate JsonStore entry points, matching the two load
-            // methods.
+            // SaveToFile and SaveToRemoteStorage are separate JsonStore entry points, matching the two
+            // load methods.
             return JsonStore<OptionInfo>.SaveToFile(destination, optionInfo);
         }
         public bool ExportOptions(string destination)
         {
-            return JsonStore<OptionInfo>.SaveToPath(destination, optionInfo);
+            return JsonStore<OptionInfo>.SaveToRemoteStorage(destination, optionInfo);
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace Launcher
             optionFileName = LauncherNative.LoadString(256, LauncherDll.HW_RSTRING_FILE_NAME_LAUNCHER_OPTION);
             string path = "";
             optionFilePath = LauncherNative.TryGetUserFilePath(ref path, optionFileName) ? path : null;
-            if (!options.DeserializeOptionsFromFile(optionFileName) && null != optionFilePath)
+            if (!options.DeserializeOptionsFromRemoteStorage(optionFileName) && null != optionFilePath)
             {
                 options.DeserializeOptions(optionFilePath);
             }
