@@ -14,9 +14,9 @@ namespace App
     /// </summary>
     public class LauncherNative
     {
-        public const int ResultYes = 1;
+        public const int ResultTrue = 1;
 
-        public const int ResultNone = 0;
+        public const int ResultFalse = 0;
 
         public const int ResultSuccess = 0;
 
@@ -24,88 +24,88 @@ namespace App
 
         public const int ResultInvalidArgument = -2;
 
-        public const int ResultNotFound = -3;
+        public const int ResultInvalidCall = -3;
 
-        public const int ResultAccessDenied = -4;
+        public const int ResultNotFound = -4;
 
-        public const int ResultBusy = -5;
+        public const int ResultBadAlloc = -5;
 
-        public const int ErrorNotInitialized = -1000;
+        public const int ErrorCannotOpenFile = -1000;
 
-        public const int ErrorSessionLost = -1001;
+        public const int ErrorCannotWriteToFile = -1001;
 
-        public const int ErrorUnknownResponse = -1002;
+        public const int ErrorCannotReadFromFile = -1002;
 
-        public const int ErrorStateFailure = -1003;
+        public const int ErrorInvalidEncryptedFileFormat = -1003;
 
-        public const int ErrorInitFailure = -1004;
+        public const int ErrorInvalidHashFile = -1004;
 
-        public const int ErrorLoadFailure = -1005;
+        public const int ErrorInvalidFileSize = -1005;
 
-        public const int ErrorFatalFailure = -1006;
+        public const int ErrorInvalidTextKey = -1006;
 
         /// <summary>
-        /// Default and ceiling for retry counts, 20 and 30.
+        /// String ids of the server version and the SSL check, 20 and 30.
         /// </summary>
-        public const int DefaultRetryCount = 0x14;
-        public const int MaxRetryCount = 0x1e;
+        public const int StringServerVersion = 0x14;
+        public const int StringSslCheck = 0x1e;
 
-        public const int StatusPending = 1000;
+        public const int StringGameRestApiMethod = 1000;
 
-        public const int StatusDownloading = 1001;
+        public const int StringGameRestApiUrl = 1001;
 
-        public const int StatusStaged = 1011;
+        public const int StringGameRestApiHeaderAccept = 1011;
 
-        public const int StatusVerified = 1012;
+        public const int StringGameRestApiHeaderName1 = 1012;
 
-        public const int StatusExtracted = 1013;
+        public const int StringGameRestApiHeaderFormat1 = 1013;
 
-        public const int StatusApplied = 1014;
+        public const int StringGameRestApiHeaderName2 = 1014;
 
         public const int StatusRolledBack = 1015;
 
-        public const int StepPrepare = 1100;
+        public const int StringCoreSaveDataCreate = 1100;
 
-        public const int StepFetch = 1101;
+        public const int StringCoreSaveDataRestart = 1101;
 
-        public const int StepInstall = 1102;
+        public const int StringUserExistence = 1102;
 
-        public const int ErrorNetworkTimeout = 5000;
+        public const int StringSslIssuerPolluxQa = 5000;
 
-        public const int ErrorNetworkRefused = 5001;
+        public const int StringSslIssuerPolluxCi = 5001;
 
-        public const int ErrorHttpStatus = 5100;
+        public const int StringSslSubject = 5100;
 
         public const int ErrorHttpBody = 5102;
 
         /// <summary>
-        /// Disk errors are 11000 and 11001 in decimal.
+        /// String ids of the keys, 11000 and 11001 in decimal.
         /// </summary>
-        public const int ErrorDiskFull = 0x00002AF8;
+        public const int StringBlowfishKey = 0x00002AF8;
 
-        public const int ErrorDiskQuota = 0x00002AF9;
+        public const int StringTextKey = 0x00002AF9;
 
         /// <summary>
-        /// Signature errors are 12000 to 12002 in decimal.
+        /// String ids of the file names, 12000 to 12002 in decimal.
         /// </summary>
-        public const int ErrorSignatureMismatch = 0x00002EE0;
+        public const int StringFileNameLauncherOption = 0x00002EE0;
 
-        public const int ErrorSignatureExpired = 0x00002EE1;
+        public const int StringFileNameLauncherRefreshToken = 0x00002EE1;
 
-        public const int ErrorSignatureRevoked = 0x00002EE2;
+        public const int StringFileNameLeaguePoint = 0x00002EE2;
 
         // HRESULT of DllNotFoundException; used as the exit code when the native library is missing.
-        internal const int HResultFail = -2146233052;
+        internal const int DllNotFoundHResult = -2146233052;
 
         /// <summary>
-        /// Byte length of a SHA-256 digest, 32.
+        /// Byte length of the build mode in SystemInfo, 32.
         /// </summary>
-        public const int Sha256Length = 0x00000020;
+        public const int BuildModeLength = 0x00000020;
 
         /// <summary>
-        /// 128 bytes, matching the fixed Signature array in SystemInfo.
+        /// 128 bytes, matching the fixed CorporateName array in SystemInfo.
         /// </summary>
-        public const int RsaKeyLength = 0x00000080;
+        public const int CorporateNameLength = 0x00000080;
 
         // GetSystemInformation
         [DllImport("LauncherDll.dll", EntryPoint = "HW_GetSystemInformation")] public static extern int HwGetSystemInformation(System.IntPtr buffer, uint size);
@@ -270,22 +270,22 @@ namespace App
             /// exactly, or PtrToStructure reads shifted fields.
             /// </summary>
             [MarshalAs(UnmanagedType.U4)]
-            public uint Version;
+            public uint VersionMajor;
             [MarshalAs(UnmanagedType.U4)]
-            public uint Flags;
+            public uint VersionMinor;
             [MarshalAs(UnmanagedType.U4)]
-            public uint ProcessorCount;
+            public uint VersionTitleUpdate;
             [MarshalAs(UnmanagedType.U4)]
-            public uint MemoryKb;
+            public uint VersionRevision;
 
             /// <summary>
             /// ByValArray needs SizeConst; marshalling always yields exactly 32 bytes here.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray,SizeConst = 32)]
-            public byte[] SerialNumber;
+            [MarshalAs(UnmanagedType.ByValArray,SizeConst = BuildModeLength)]
+            public byte[] BuildMode;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
-            public byte[] Signature;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CorporateNameLength)]
+            public byte[] CorporateName;
         }
 
         // GetSystemInformation
@@ -554,14 +554,14 @@ namespace App
         {
             try
             {
-                return HwSteamApiIsSteamRunning() == 1;
+                return HwSteamApiIsSteamRunning() == ResultTrue;
             }
             catch (DllNotFoundException e)
             {
                 // A missing helper DLL is fatal: show the message and exit with the
                 // DllNotFoundException HRESULT. The return only satisfies the compiler.
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -575,7 +575,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -589,7 +589,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -598,12 +598,12 @@ namespace App
         {
             try
             {
-                return HwSteamApiIsLoggedOn() == 1;
+                return HwSteamApiIsLoggedOn() == ResultTrue;
             }
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -618,7 +618,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -646,7 +646,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
             }
 
             name = "";
@@ -663,7 +663,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return 0;
             }
         }
@@ -682,7 +682,7 @@ namespace App
 			catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
             }
             folder = "";
             return false;
@@ -703,7 +703,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
             }
             // path stays unchanged on failure.
             return false;
@@ -718,7 +718,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -727,12 +727,12 @@ namespace App
         {
             try
             {
-                return HwSteamApiIsFileExist(path) == 1;
+                return HwSteamApiIsFileExist(path) == ResultTrue;
             }
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -746,7 +746,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return 0;
             }
         }
@@ -762,7 +762,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -776,7 +776,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
                 return false;
             }
         }
@@ -795,7 +795,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
             }
 
             language = "";
@@ -816,7 +816,7 @@ namespace App
             catch (DllNotFoundException e)
             {
                 MessageBox2.Show(e.Message, Launcher.Properties.Resources.kErrorTitle);
-                System.Environment.Exit(LauncherNative.HResultFail);
+                System.Environment.Exit(DllNotFoundHResult);
             }
             languages = "";
             return false;
@@ -827,7 +827,7 @@ namespace App
         /// </summary>
         public static bool RemoteStorageFileExists(string path)
         {
-            return HwSteamApiRemoteStorageFileExist(path) != 0;
+            return HwSteamApiRemoteStorageFileExist(path) != ResultFalse;
         }
 
         public static int RemoteStorageFileSize(string path)
@@ -873,12 +873,12 @@ namespace App
 
         public static bool IsCloudEnabledForAccount()
         {
-            return HwSteamApiRemoteStorageIsCloudEnabledForAccount() == 1;
+            return HwSteamApiRemoteStorageIsCloudEnabledForAccount() == ResultTrue;
         }
         
         public static bool IsCloudEnabledForApp()
         {
-            return HwSteamApiRemoteStorageIsCloudEnabledForApp() == 1;
+            return HwSteamApiRemoteStorageIsCloudEnabledForApp() == ResultTrue;
         }
         
         public static int SetCloudEnabledForApp(bool o)
