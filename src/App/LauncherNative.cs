@@ -133,7 +133,7 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_GetSignatureSize")] public static extern uint HwGetSignatureSize();
 
         // Sign into the signature buffer
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SignSignature")] public static extern bool HwSignSignature(byte[] signature, uint signatureSize, byte[] data, uint dataSize);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SignSignature")] public static extern bool HwSignSignature(byte[] output, uint outputSize, byte[] data, uint dataSize);
 
         // Encode
         [DllImport("LauncherDll.dll", EntryPoint = "HW_Encode")] public static extern int HwEncode(byte[] output, byte[] input, uint inputSize);
@@ -142,22 +142,22 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_GetEncodeDataSize")] public static extern uint HwGetEncodeDataSize(uint size);
 
         // Decode
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_Decode")] public static extern int HwDecode(byte[] data, uint size, ref uint decodedSize, ref uint decodedOffset, bool deduplicate);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_Decode")] public static extern int HwDecode(byte[] data, uint size, ref uint decodedSize, ref uint decodedOffset, bool checkTextKey);
 
         // Delete file
         [DllImport("LauncherDll.dll", EntryPoint = "HW_RemoveFile")] public static extern int HwRemoveFile(string path);
 
         // Delete directory
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_RemoveDirectory")] public static extern int HwRemoveDirectory(string path, int recursion);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_RemoveDirectory")] public static extern int HwRemoveDirectory(string path, int onlyChildren);
 
         // Unzipper
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_Unzip")] public static extern int HwUnzip(byte[] src, ref uint p1, byte[] diff, uint p3);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_Unzip")] public static extern int HwUnzip(byte[] buffer, ref uint bufferSize, byte[] data, uint dataSize);
 
         // IsStaging
         [DllImport("LauncherDll.dll", EntryPoint = "HW_IsStaging")] public static extern bool HwIsStaging();
         
         // CheckCert
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_CheckCert")] public static extern bool HwCheckCert(string first, string second);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_CheckCert")] public static extern bool HwCheckCert(string subject, string issuer);
 
         // ResetIllegalValue
         [DllImport("LauncherDll.dll", EntryPoint = "HW_ResetIllegalValue")] public static extern int HwResetIllegalValue();
@@ -178,7 +178,7 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_IsSteamRunning")] public static extern int HwSteamApiIsSteamRunning();
 
         // SteamAPI_RestartAppIfNecessary
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RestartAppIfNecessary")] public static extern int HwSteamApiRestartAppIfNecessary(uint idx);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RestartAppIfNecessary")] public static extern int HwSteamApiRestartAppIfNecessary(uint appId);
 
         // SteamAPI_Init
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_Init")] public static extern int HwSteamApiInit();
@@ -217,7 +217,7 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_ReadFile")] public static extern int HwSteamApiReadFile(string path, byte[] buffer, uint length);
 
         // HTTP Request
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_HTTPRequest")] public static extern int HwSteamApiHttpRequest(string url, int httpMethod, string headerField, byte[] o, uint sizeof_o);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_HTTPRequest")] public static extern int HwSteamApiHttpRequest(string url, int httpMethod, string contentType, byte[] bodyData, uint bodySize);
 
         // Get Game Language
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_GetCurrentGameLanguage")] public static extern int HwSteamApiGetCurrentGameLanguage(StringBuilder buffer, uint size);
@@ -232,10 +232,10 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageGetFileSize")] public static extern int HwSteamApiRemoteStorageGetFileSize(string path);
 
         // SteamAPI_ISteamRemoteStorage_FileWrite
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageFileWrite")] public static extern int HwSteamApiRemoteStorageFileWrite(string path, byte[] o, int sizeof_o);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageFileWrite")] public static extern int HwSteamApiRemoteStorageFileWrite(string path, byte[] data, int size);
 
         // SteamAPI_ISteamRemoteStorage_FileRead
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageFileRead")] public static extern int HwSteamApiRemoteStorageFileRead(string path, byte[] o, int sizeof_o);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageFileRead")] public static extern int HwSteamApiRemoteStorageFileRead(string path, byte[] buffer, int size);
 
         // SteamAPI_ISteamRemoteStorage_FileForget
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageFileForget")] public static extern int HwSteamApiRemoteStorageFileForget(string path);
@@ -247,7 +247,7 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageGetFileCount")] public static extern int HwSteamApiRemoteStorageGetFileCount();
 
         // SteamAPI_ISteamRemoteStorage_GetFileNameAndSize
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageGetFileName")] public static extern int HwSteamApiRemoteStorageGetFileName(int i, StringBuilder fn, uint sizeofi);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageGetFileName")] public static extern int HwSteamApiRemoteStorageGetFileName(int index, StringBuilder buffer, uint size);
 
         // SteamAPI_ISteamRemoteStorage_IsCloudEnabledForAccount
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageIsCloudEnabledForAccount")] public static extern int HwSteamApiRemoteStorageIsCloudEnabledForAccount();
@@ -256,7 +256,7 @@ namespace App
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageIsCloudEnabledForApp")] public static extern int HwSteamApiRemoteStorageIsCloudEnabledForApp();
 
         // SteamAPI_ISteamRemoteStorage_SetCloudEnabledForApp
-        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageSetCloudEnabledForApp")] public static extern int HwSteamApiRemoteStorageSetCloudEnabledForApp(int o);
+        [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_RemoteStorageSetCloudEnabledForApp")] public static extern int HwSteamApiRemoteStorageSetCloudEnabledForApp(int enable);
 
         // SteamAPI_ISteamUser_GetAuthTicket
         [DllImport("LauncherDll.dll", EntryPoint = "HW_SteamAPI_GetSteamAuthTicket")] public static extern int HwSteamApiGetSteamAuthTicket(StringBuilder buffer, uint size);
@@ -337,19 +337,19 @@ namespace App
         /// Signs, encodes and hands the bytes to the native process start. Throws if signing or
         /// encoding fails, because a null buffer reaches Length.
         /// </summary>
-        public static bool WriteEncodedFile(string path, byte[] data)
+        public static bool CreateProcessWithEncodedData(string path, byte[] data)
         {
-            byte[] signbuffer = EncodeBuffer(SignData(data));
-            uint size = (uint)signbuffer.Length;
+            byte[] encodedData = EncodeBuffer(SignData(data));
+            uint size = (uint)encodedData.Length;
 
             // Copied to unmanaged memory because the native call takes a raw pointer; not freed if
             // TryCreateProcess throws.
-            IntPtr p0 = Marshal.AllocHGlobal(signbuffer.Length);
-            Marshal.Copy(signbuffer, 0, p0, signbuffer.Length);
+            IntPtr unmanagedData = Marshal.AllocHGlobal(encodedData.Length);
+            Marshal.Copy(encodedData, 0, unmanagedData, encodedData.Length);
 
-            bool status = TryCreateProcess(path, p0, size);
+            bool status = TryCreateProcess(path, unmanagedData, size);
 
-            Marshal.FreeHGlobal(p0);
+            Marshal.FreeHGlobal(unmanagedData);
 
             return status;
         }
@@ -410,24 +410,24 @@ namespace App
         {
             // Output length comes from the native size query for this input length, so encode
             // writes no more than it reports.
-            byte[] _hash128 = new byte[HwGetEncodeDataSize((uint)data.Length)];
+            byte[] encoded = new byte[HwGetEncodeDataSize((uint)data.Length)];
 
-            if (!(IsSucceeded(HwEncode(_hash128, data, (uint)data.Length))))
-                _hash128 = null;
+            if (!(IsSucceeded(HwEncode(encoded, data, (uint)data.Length))))
+                encoded = null;
             
             // null when encoding fails.
-            return _hash128;
+            return encoded;
         }
 
         // Decode ByteArray
-        public static byte[] DecodeBuffer(byte[] data, bool deduplicate)
+        public static byte[] DecodeBuffer(byte[] data, bool checkTextKey)
         {
             // Both values are filled by the native decoder: the decoded length and where it starts
             // inside data.
             uint bufferSize = 0;
             uint bufferPointerOffset = 0;
 
-            if (!(IsSucceeded(HwDecode(data, (uint)data.Length, ref bufferSize, ref bufferPointerOffset, deduplicate))))
+            if (!(IsSucceeded(HwDecode(data, (uint)data.Length, ref bufferSize, ref bufferPointerOffset, checkTextKey))))
             {
                 return null;
             }
@@ -451,17 +451,18 @@ namespace App
         }
 
         // RemoveDirectory
-        public static bool RemoveDirectory(string path, bool recursive)
+        public static bool RemoveDirectory(string path, bool onlyChildren)
         {
-            // Native side takes an int flag: 1 recursive, 0 not.
-            return IsSucceeded(HwRemoveDirectory(path, recursive == true ? 1 : 0));
+            // Native side takes an int flag: 1 removes only what the directory holds, 0 the
+            // directory too.
+            return IsSucceeded(HwRemoveDirectory(path, onlyChildren ? 1 : 0));
         }
 
         // Unzip 
-        public static bool UnzipArchive(byte[] source, ref uint sourceSize, byte[] destination, uint destinationSize)
+        public static bool UnzipArchive(byte[] buffer, ref uint bufferSize, byte[] data, uint dataSize)
         {
-            // sourceSize is passed by ref and may be updated by the native unzipper.
-            return IsSucceeded(HwUnzip(source,ref sourceSize,destination,destinationSize));
+            // bufferSize is passed by ref and may be updated by the native unzipper.
+            return IsSucceeded(HwUnzip(buffer,ref bufferSize,data,dataSize));
         }
 
         // IfStaging
@@ -471,9 +472,9 @@ namespace App
         }
 
         // CheckCert
-        public static bool CheckCert(string first, string second)
+        public static bool CheckCert(string subject, string issuer)
         {
-            return HwCheckCert(first, second);
+            return HwCheckCert(subject, issuer);
         }
 
         // EnumerateDisplayMode
@@ -566,11 +567,11 @@ namespace App
             }
         }
 
-        public static bool RestartAppIfNecessary(uint idx)
+        public static bool RestartAppIfNecessary(uint appId)
         {
             try
             {
-                return IsSucceeded(HwSteamApiRestartAppIfNecessary(idx));
+                return IsSucceeded(HwSteamApiRestartAppIfNecessary(appId));
             }
             catch (DllNotFoundException e)
             {
@@ -767,11 +768,11 @@ namespace App
             }
         }
 
-        public static bool SendHttpRequest(string url, int httpMethod, string headerField, byte[] o)
+        public static bool SendHttpRequest(string url, int httpMethod, string contentType, byte[] bodyData)
         {
             try
             {
-                return IsSucceeded(HwSteamApiHttpRequest(url, httpMethod, headerField, o, (uint)o.Length));
+                return IsSucceeded(HwSteamApiHttpRequest(url, httpMethod, contentType, bodyData, (uint)bodyData.Length));
             }
             catch (DllNotFoundException e)
             {
@@ -835,14 +836,14 @@ namespace App
             return HwSteamApiRemoteStorageGetFileSize(path);
         }
 
-        public static int RemoteStorageWriteFile(string path, byte[] o)
+        public static int RemoteStorageWriteFile(string path, byte[] data)
         {
-            return HwSteamApiRemoteStorageFileWrite(path, o, o.Length);
+            return HwSteamApiRemoteStorageFileWrite(path, data, data.Length);
         }
 
-        public static int RemoteStorageReadFile(string path, ref byte[] o)
+        public static int RemoteStorageReadFile(string path, ref byte[] buffer)
         {
-            return HwSteamApiRemoteStorageFileRead(path, o, o.Length);
+            return HwSteamApiRemoteStorageFileRead(path, buffer, buffer.Length);
         }
 
         public static int RemoteStorageForgetFile(string path)
@@ -881,9 +882,9 @@ namespace App
             return HwSteamApiRemoteStorageIsCloudEnabledForApp() == ResultTrue;
         }
         
-        public static int SetCloudEnabledForApp(bool o)
+        public static int SetCloudEnabledForApp(bool enable)
         {
-            return HwSteamApiRemoteStorageSetCloudEnabledForApp(o == true ? 1 : 0);
+            return HwSteamApiRemoteStorageSetCloudEnabledForApp(enable ? 1 : 0);
         }
 
         public static int GetAuthTicket(out string ticket)

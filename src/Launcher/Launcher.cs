@@ -134,7 +134,7 @@ namespace Launcher
             {
                 MessageBox2.Show(check.Message, Resources.kApplicationName);
             }
-            if (LauncherNative.WriteEncodedFile(exe, Encoding.UTF8.GetBytes(options.SerializeOptions())))
+            if (LauncherNative.CreateProcessWithEncodedData(exe, Encoding.UTF8.GetBytes(options.SerializeOptions())))
             {
                 Close();
             }
