@@ -78,7 +78,7 @@ public class Kernel32Dll
 	/// GetVersionExA APIの動的リンク与える.
 	/// </summary>
 	[DllImport("kernel32.dll", EntryPoint="GetVersionExA", CallingConvention=CallingConvention.StdCall)]
-	public static extern int GetVersionExA(ref OSVERSIONINFOEXA o);
+	public static extern int GetVersionExA(ref OSVERSIONINFOEXA versionInfo);
 	
 	
 	/// <summary>

@@ -9,24 +9,24 @@ namespace App
     /// </summary>
     public class Kernel32Methods
     {
-        public const uint ProductCodeHigh = 156u;
-        public const uint ProductCodeLow = 148u;
+        public const uint OsVersionInfoExSize = 156u;
+        public const uint OsVersionInfoSize = 148u;
 
-        public const byte SuiteNone = 0;
-        public const byte SuiteFlagOne = 1;
-        public const byte SuiteFlagTwo = 2;
+        public const byte PlatformWin32s = 0;
+        public const byte PlatformWin32Windows = 1;
+        public const byte PlatformWin32NT = 2;
 
-        public const short SuiteMask512 = 512;
-        public const short SuiteMask128 = 128;
-        public const short SuiteMask2 = 2;
-        public const short SuiteMask1024 = 1024;
+        public const short SuitePersonal = 512;
+        public const short SuiteDataCenter = 128;
+        public const short SuiteEnterprise = 2;
+        public const short SuiteBlade = 1024;
 
-        public const uint MajorVersionSix = 6u;
-        public const uint MajorVersionFour = 4u;
-        public const uint MajorVersionTwo = 2u;
-        public const uint MajorVersionThree = 3u;
-        public const uint MajorVersionOne = 1u;
-        public const uint MajorVersionZero = 0u;
+        public const uint ProductBusiness = 6u;
+        public const uint ProductEnterprise = 4u;
+        public const uint ProductHomeBasic = 2u;
+        public const uint ProductHomePremium = 3u;
+        public const uint ProductUltimate = 1u;
+        public const uint ProductUndefined = 0u;
 
         /// <summary>
         /// The name is marshalled as an ANSI string, so characters outside the current code page

@@ -205,10 +205,10 @@ namespace App
             Kernel32Methods.OsVersionInfoEx osv = default(Kernel32Methods.OsVersionInfoEx);
             // The larger size is tried first; if the call rejects it, the smaller structure size
             // is retried. Two failures count as unsupported.
-            osv.StructSize = 156u;
+            osv.StructSize = Kernel32Methods.OsVersionInfoExSize;
             if (Kernel32Methods.GetVersionExA(ref osv) == 0)
             {
-                osv.StructSize = 148u;
+                osv.StructSize = Kernel32Methods.OsVersionInfoSize;
                 if (Kernel32Methods.GetVersionExA(ref osv) == 0)
                 {
                     return false;
@@ -217,7 +217,7 @@ namespace App
 
             // Only platform ID 2 with a major version of 6 or higher passes; every other platform
             // and version is refused.
-            if (osv.PlatformId == 2u && osv.MajorVersion != 4u)
+            if (osv.PlatformId == Kernel32Methods.PlatformWin32NT && osv.MajorVersion != 4u)
             {
                 // Windows 2000 / XP / Server 2003 はここでふるいにかける
                 if (osv.MajorVersion == 5u)
