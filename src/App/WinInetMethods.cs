@@ -10,8 +10,8 @@ namespace App
     /// </summary>
     public class WinInetMethods
     {
-        public const int DefaultCookieOption = 42;
-        public const int CookieDecisionFlag = 8192;
+        public const int InternetOptionEndBrowserSession = 42;
+        public const int InternetCookieHttpOnly = 8192;
 
         [DllImport("wininet.dll", EntryPoint = "InternetSetOption", SetLastError = true)]
         public static extern bool InternetSetOption(IntPtr internetHandle, uint option, IntPtr buffer, uint bufferLength);
@@ -46,7 +46,7 @@ namespace App
         public static extern bool InternetClearAllPerSiteCookieDecisions();
 
         /// <summary>
-        /// Deny and DenyLegacy share the value 5, so converting 5 back to a name may yield either.
+        /// Deny and Max share the value 5, so converting 5 back to a name may yield either.
         /// </summary>
         public enum CookieDecisionState : int
         {
@@ -56,7 +56,7 @@ namespace App
             Restrict = 3,
             Degrade = 4,
             Deny = 5,
-            DenyLegacy = 5,
+            Max = 5,
         }
     }
 }
