@@ -1028,7 +1028,7 @@ namespace Launcher
                 // HW_Decode decrypts dataIn in place, so the caller's array is overwritten. The
                 // plaintext is the slice that starts at dataOutOffset. For example, offset 8 and
                 // size 100 copy bytes 8 to 107 into a new 100-byte array.
-                Array.Copy(dataIn, (Int64)dataOutOffset, data, 0, (Int64)dataSizeOutBytes);
+                Array.Copy(dataIn, dataOutOffset, data, 0, dataSizeOutBytes);
             }
 
             return data;
@@ -1161,9 +1161,7 @@ namespace Launcher
             try
             {
                 // Only 1 maps to true; 0 and the documented -1 for failure yield false.
-                return HW_SteamAPI_IsSteamRunning() == 1
-                     ? true
-                     : false;
+                return HW_SteamAPI_IsSteamRunning() == HW_TRUE;
             }
             catch (DllNotFoundException ex)
             {
@@ -1232,9 +1230,7 @@ namespace Launcher
             try
             {
                 // Same mapping as above: only 1 is "logged on"; 0 and -1 yield false.
-                return HW_SteamAPI_IsLoggedOn() == 1
-                     ? true
-                     : false;
+                return HW_SteamAPI_IsLoggedOn() == HW_TRUE;
             }
             catch (DllNotFoundException ex)
             {
@@ -1422,9 +1418,7 @@ namespace Launcher
             try
             {
                 // Only 1 maps to true, so the -1 failure code reads as "does not exist".
-                return HW_SteamAPI_IsFileExist(fileName) == 1
-                     ? true
-                     : false;
+                return HW_SteamAPI_IsFileExist(fileName) == HW_TRUE;
             }
             catch (DllNotFoundException ex)
             {
@@ -1584,7 +1578,7 @@ namespace Launcher
         public static bool SteamAPI_RemoteStorageFileExist(string fileName)
         {
             // Any non-zero value returns true, including negative error codes.
-            if (HW_SteamAPI_RemoteStorageFileExist(fileName) != 0)
+            if (HW_SteamAPI_RemoteStorageFileExist(fileName) != HW_FALSE)
             {
                 return true;
             }
@@ -1706,7 +1700,7 @@ namespace Launcher
         public static bool SteamAPI_RemoteStorageIsCloudEnabledForAccount()
         {
             // Only 1 is "enabled"; 0 and a negative error return false.
-            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForAccount() == 1)
+            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForAccount() == HW_TRUE)
             {
                 return true;
             }
@@ -1723,7 +1717,7 @@ namespace Launcher
         public static bool SteamAPI_RemoteStorageIsCloudEnabledForApp()
         {
             // Only 1 is "enabled"; 0 and a negative error return false.
-            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForApp() == 1)
+            if (HW_SteamAPI_RemoteStorageIsCloudEnabledForApp() == HW_TRUE)
             {
                 return true;
             }
