@@ -66,8 +66,7 @@
        {
          get
          {
-           System.Action<KeyConfInfo.BindState> result = this.changeCallback;
-           return result;
+           return this.changeCallback;
          }
          set
          {
@@ -109,8 +108,7 @@
        {
          get
          {
-           bool result = !this.checkHidePadInfo.Checked;
-           return result;
+           return !this.checkHidePadInfo.Checked;
          }
          set
          {
@@ -123,8 +121,7 @@
        {
          get
          {
-           int result = this.trackBarMouseSensitivity.Value;
-           return result;
+           return this.trackBarMouseSensitivity.Value;
          }
          set
          {
@@ -139,8 +136,7 @@
        {
          get
          {
-           App.ScrollDirection result = this.scrollDirection;
-           return result;
+           return this.scrollDirection;
          }
          set
          {
@@ -229,11 +225,10 @@
              this.Controls.Add(this.scrollDirectionComboBox);
              top = comboTop + (this.scrollDirectionComboBox.Size.Height + margin + margin + margin);
            }
-           App.KeyBinding[] array = bindings;
            int position = 0;
-           while (position < array.Length)
+           while (position < bindings.Length)
            {
-             App.KeyBinding binding = array[position];
+             App.KeyBinding binding = bindings[position];
              // Each row is 26 high plus a 3 gap; for example, row 2 starts at top + 2 * 29 = top +
              // 58.
              int buttonTop = top + index * (rowHeight + margin);
@@ -332,16 +327,16 @@
            {
              return false;
            }
-           bool flag = false;
+           bool hasUnassigned = false;
            foreach (System.Collections.Generic.KeyValuePair<App.ItemKind, KeyConfInfo> current in this.keyInfos)
            {
              // Does not stop at the first hit; the result is the same either way.
              if (current.Value.Code() == 0)
              {
-               flag = true;
+               hasUnassigned = true;
              }
            }
-           return flag;
+           return hasUnassigned;
          }
        }
 
@@ -422,43 +417,43 @@
              SaveKeyConf(ref KeyConfData data)
        {
          {
-           System.Collections.Generic.Dictionary<App.ItemKind, int> dictionary = KeyConfData.GetKeyMapForLayout(this.mode);
-           this.GetKeyCode(App.ItemKind.MoveFront, ref data.MoveFront, dictionary);
-           this.GetKeyCode(App.ItemKind.MoveBack, ref data.MoveBack, dictionary);
-           this.GetKeyCode(App.ItemKind.MoveLeft, ref data.MoveLeft, dictionary);
-           this.GetKeyCode(App.ItemKind.MoveRight, ref data.MoveRight, dictionary);
-           this.GetKeyCode(App.ItemKind.Action, ref data.Action, dictionary);
-           this.GetKeyCode(App.ItemKind.SuperAction, ref data.SuperAction, dictionary);
-           this.GetKeyCode(App.ItemKind.SkillA, ref data.SkillA, dictionary);
-           this.GetKeyCode(App.ItemKind.SkillB, ref data.SkillB, dictionary);
-           this.GetKeyCode(App.ItemKind.SkillY, ref data.SkillY, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkill, ref data.ChangeSkill, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillA1, ref data.ChangeSkillA1, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillA2, ref data.ChangeSkillA2, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillA3, ref data.ChangeSkillA3, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillB1, ref data.ChangeSkillB1, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillB2, ref data.ChangeSkillB2, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillB3, ref data.ChangeSkillB3, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillY1, ref data.ChangeSkillY1, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillY2, ref data.ChangeSkillY2, dictionary);
-           this.GetKeyCode(App.ItemKind.ChangeSkillY3, ref data.ChangeSkillY3, dictionary);
-           this.GetKeyCode(App.ItemKind.GuardShot, ref data.GuardShot, dictionary);
-           this.GetKeyCode(App.ItemKind.SpAction, ref data.SpAction, dictionary);
-           this.GetKeyCode(App.ItemKind.CameraZoomIn, ref data.CameraZoomIn, dictionary);
-           this.GetKeyCode(App.ItemKind.CameraZoomOut, ref data.CameraZoomOut, dictionary);
-           this.GetKeyCode(App.ItemKind.CameraReset, ref data.CameraReset, dictionary);
-           this.GetKeyCode(App.ItemKind.GameMenu, ref data.GameMenu, dictionary);
-           this.GetKeyCode(App.ItemKind.MapMenu, ref data.MapMenu, dictionary);
-           this.GetKeyCode(App.ItemKind.VoiceMacro, ref data.VoiceMacro, dictionary);
-           this.GetKeyCode(App.ItemKind.VoiceMacroTop, ref data.VoiceMacroTop, dictionary);
-           this.GetKeyCode(App.ItemKind.VoiceMacroLeft, ref data.VoiceMacroLeft, dictionary);
-           this.GetKeyCode(App.ItemKind.VoiceMacroRight, ref data.VoiceMacroRight, dictionary);
-           this.GetKeyCode(App.ItemKind.VoiceMacroBottom, ref data.VoiceMacroBottom, dictionary);
-           this.GetKeyCode(App.ItemKind.BatteryShot, ref data.BatteryShot, dictionary);
-           this.GetKeyCode(App.ItemKind.BatteryReload, ref data.BatteryReload, dictionary);
-           this.GetKeyCode(App.ItemKind.BatteryChange, ref data.BatteryChange, dictionary);
-           this.GetKeyCode(App.ItemKind.SkillChangeMouse, ref data.SkillChangeMouse, dictionary);
-           this.GetKeyCode(App.ItemKind.TeamSkillJoin, ref data.TeamSkillJoin, dictionary);
+           System.Collections.Generic.Dictionary<App.ItemKind, int> defaults = KeyConfData.GetKeyMapForLayout(this.mode);
+           this.GetKeyCode(App.ItemKind.MoveFront, ref data.MoveFront, defaults);
+           this.GetKeyCode(App.ItemKind.MoveBack, ref data.MoveBack, defaults);
+           this.GetKeyCode(App.ItemKind.MoveLeft, ref data.MoveLeft, defaults);
+           this.GetKeyCode(App.ItemKind.MoveRight, ref data.MoveRight, defaults);
+           this.GetKeyCode(App.ItemKind.Action, ref data.Action, defaults);
+           this.GetKeyCode(App.ItemKind.SuperAction, ref data.SuperAction, defaults);
+           this.GetKeyCode(App.ItemKind.SkillA, ref data.SkillA, defaults);
+           this.GetKeyCode(App.ItemKind.SkillB, ref data.SkillB, defaults);
+           this.GetKeyCode(App.ItemKind.SkillY, ref data.SkillY, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkill, ref data.ChangeSkill, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillA1, ref data.ChangeSkillA1, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillA2, ref data.ChangeSkillA2, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillA3, ref data.ChangeSkillA3, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillB1, ref data.ChangeSkillB1, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillB2, ref data.ChangeSkillB2, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillB3, ref data.ChangeSkillB3, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillY1, ref data.ChangeSkillY1, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillY2, ref data.ChangeSkillY2, defaults);
+           this.GetKeyCode(App.ItemKind.ChangeSkillY3, ref data.ChangeSkillY3, defaults);
+           this.GetKeyCode(App.ItemKind.GuardShot, ref data.GuardShot, defaults);
+           this.GetKeyCode(App.ItemKind.SpAction, ref data.SpAction, defaults);
+           this.GetKeyCode(App.ItemKind.CameraZoomIn, ref data.CameraZoomIn, defaults);
+           this.GetKeyCode(App.ItemKind.CameraZoomOut, ref data.CameraZoomOut, defaults);
+           this.GetKeyCode(App.ItemKind.CameraReset, ref data.CameraReset, defaults);
+           this.GetKeyCode(App.ItemKind.GameMenu, ref data.GameMenu, defaults);
+           this.GetKeyCode(App.ItemKind.MapMenu, ref data.MapMenu, defaults);
+           this.GetKeyCode(App.ItemKind.VoiceMacro, ref data.VoiceMacro, defaults);
+           this.GetKeyCode(App.ItemKind.VoiceMacroTop, ref data.VoiceMacroTop, defaults);
+           this.GetKeyCode(App.ItemKind.VoiceMacroLeft, ref data.VoiceMacroLeft, defaults);
+           this.GetKeyCode(App.ItemKind.VoiceMacroRight, ref data.VoiceMacroRight, defaults);
+           this.GetKeyCode(App.ItemKind.VoiceMacroBottom, ref data.VoiceMacroBottom, defaults);
+           this.GetKeyCode(App.ItemKind.BatteryShot, ref data.BatteryShot, defaults);
+           this.GetKeyCode(App.ItemKind.BatteryReload, ref data.BatteryReload, defaults);
+           this.GetKeyCode(App.ItemKind.BatteryChange, ref data.BatteryChange, defaults);
+           this.GetKeyCode(App.ItemKind.SkillChangeMouse, ref data.SkillChangeMouse, defaults);
+           this.GetKeyCode(App.ItemKind.TeamSkillJoin, ref data.TeamSkillJoin, defaults);
          }
        }
 
@@ -978,8 +973,7 @@
            {
              if (KeyConfInfo.BindState.Capturing == current.Value.State())
              {
-               App.ItemKind result = current.Value.Kind();
-               return result;
+               return current.Value.Kind();
              }
            }
            return App.ItemKind.Max;
@@ -1190,8 +1184,7 @@
              OnKeyButtonPreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
        {
          {
-           System.Windows.Forms.Keys keyCode = e.KeyCode;
-           switch (keyCode)
+           switch (e.KeyCode)
            {
            case System.Windows.Forms.Keys.Tab:
 
@@ -1219,7 +1212,7 @@
              IsKeyPressed(System.Windows.Forms.Keys key)
        {
          {
-           return ((int)App.NativeKeys.GetAsyncKeyState((int)key) & 32768) == 32768;
+           return (App.NativeKeys.GetAsyncKeyState((int)key) & 32768) == 32768;
          }
        }
 
@@ -1252,8 +1245,7 @@
              IsSystemKey(System.Windows.Forms.Keys key)
        {
          {
-           System.Windows.Forms.Keys keys = key;
-           return keys == System.Windows.Forms.Keys.LWin || keys == System.Windows.Forms.Keys.RWin || keys == System.Windows.Forms.Keys.Apps || keys == System.Windows.Forms.Keys.NumLock || keys == System.Windows.Forms.Keys.Scroll;
+           return key == System.Windows.Forms.Keys.LWin || key == System.Windows.Forms.Keys.RWin || key == System.Windows.Forms.Keys.Apps || key == System.Windows.Forms.Keys.NumLock || key == System.Windows.Forms.Keys.Scroll;
          }
        }
 
