@@ -95,7 +95,7 @@ namespace Launcher
 		/// key absent from older saved JSON keeps -1 and is filled later by MergeDefaults.
 		/// </summary>
 		[OnDeserializing]
-		public void InitializeDefaults(StreamingContext sc)
+		public void InitializeDefaults(StreamingContext context)
 		{
 			// 追加したキーメンバ対応
 			// キーメンバが未定義の場合は-1が入っているので置き換えます
@@ -158,15 +158,15 @@ namespace Launcher
 		public static Dictionary<ItemKind, int> GetDefaultKeyMap()
 		{
 			// Values are key codes: letters and digits use their uppercase character codes, and
-			// 256, 512 and 1024 are values outside the 0 to 255 key range, used for the action,
-			// guard shot and camera reset entries.
+			// the mouse inputs, outside the 0 to 255 key range, are used for the action, guard shot
+			// and camera reset entries.
 			var btn_conf = new Dictionary<ItemKind, int>
 		{
 			{ItemKind.MoveFront,('W')},			// 前
 			{ItemKind.MoveBack,('S')},				// 後
 			{ItemKind.MoveLeft,('A')},				// 左
 			{ItemKind.MoveRight,('D')},			// 右
-			{ItemKind.Action,(256)},
+			{ItemKind.Action,((int)MouseInput.MouseLeft)},
 			{ItemKind.SuperAction,('F')},
 			{ItemKind.SkillA,('3')},
 			{ItemKind.SkillB,('2')},
@@ -181,11 +181,11 @@ namespace Launcher
 			{ItemKind.ChangeSkillY1,(103)},				// テンキー7
 			{ItemKind.ChangeSkillY2,(104)},				// テンキー8
 			{ItemKind.ChangeSkillY3,(105)},				// テンキー9
-			{ItemKind.GuardShot,(512)},
+			{ItemKind.GuardShot,((int)MouseInput.MouseRight)},
 			{ItemKind.SpAction,('E')},
 			{ItemKind.CameraZoomIn,(34)},			// PageDown
 			{ItemKind.CameraZoomOut,(33)},			// PageUp
-			{ItemKind.CameraReset,(1024)},
+			{ItemKind.CameraReset,((int)MouseInput.MouseMiddle)},
 			{ItemKind.GameMenu,(27)},			// ESC
 			{ItemKind.MapMenu,('M')},
 			{ItemKind.TeamSkillJoin,(0)},
@@ -194,7 +194,7 @@ namespace Launcher
 			{ItemKind.VoiceMacroLeft,(113)},		// F2
 			{ItemKind.VoiceMacroRight,(114)},		// F3
 			{ItemKind.VoiceMacroBottom,(115)},	// F4
-			{ItemKind.BatteryShot,(256)},
+			{ItemKind.BatteryShot,((int)MouseInput.MouseLeft)},
 			{ItemKind.BatteryReload,('R')},
 			{ItemKind.BatteryChange,('C')},
 			{ItemKind.SkillChangeMouse,(32)},	// スペース
@@ -232,7 +232,7 @@ namespace Launcher
 				{ItemKind.MoveBack,		('S') },				// 後
 				{ItemKind.MoveLeft,		('A') },				// 左
 				{ItemKind.MoveRight,		('D') },			// 右
-				{ItemKind.Action,			(256) },
+				{ItemKind.Action,			((int)MouseInput.MouseLeft) },
 				{ItemKind.SuperAction,		('F') },		// F
 				{ItemKind.SkillA,			(0) },			// NULL
 				{ItemKind.SkillB,			(0) },			// NULL
@@ -247,7 +247,7 @@ namespace Launcher
 				{ItemKind.ChangeSkillY1,		('7') },			// 7
 				{ItemKind.ChangeSkillY2,		('8') },			// 8
 				{ItemKind.ChangeSkillY3,		('9') },			// 9
-				{ItemKind.GuardShot,		(512) },
+				{ItemKind.GuardShot,		((int)MouseInput.MouseRight) },
 				{ItemKind.SpAction,		('E') },					// E
 				{ItemKind.CameraZoomIn,	('X') },			// X
 				{ItemKind.CameraZoomOut,	('C') },			// C
@@ -260,7 +260,7 @@ namespace Launcher
 				{ItemKind.VoiceMacroLeft	,('2') },				// 2
 				{ItemKind.VoiceMacroRight	,('3') },				// 3
 				{ItemKind.VoiceMacroBottom,('4') },	// 4
-				{ItemKind.BatteryShot		,(256) },
+				{ItemKind.BatteryShot		,((int)MouseInput.MouseLeft) },
 				{ItemKind.BatteryReload	,('R') },		// R
 				{ItemKind.BatteryChange	,(162) },		// 左CTRL
 				{ItemKind.SkillChangeMouse		,(0) },		// NULL
