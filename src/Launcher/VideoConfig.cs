@@ -48,23 +48,23 @@ namespace Launcher
 			// Returns null only when no mode has the preferred refresh rate at all. If some do but
 			// none fall inside the size bounds, it returns an empty array, and LoadDisplayModes
 			// goes on to the higher and lower rate fallbacks.
-			bool existsPreferredResolution = false;
+			bool foundRate = false;
 
-			int preferredRrateInt = int.Parse(Resources.kDisplayDefaultRefreshRate);
+			int preferredRefreshRate = int.Parse(Resources.kDisplayDefaultRefreshRate);
 			
 			foreach (DisplayMode displayMode in displayModes) {
-				if (preferredRrateInt == displayMode.RefreshRate) {
-					existsPreferredResolution = true;
+				if (preferredRefreshRate == displayMode.RefreshRate) {
+					foundRate = true;
 				}
 			}
 
-			if (existsPreferredResolution == true) {
+			if (foundRate) {
 				return Array.FindAll(displayModes,
 					delegate(DisplayMode displayMode) {
 						// Size bounds are inclusive on both ends. The resources are parsed again
 						// for each mode tested.
 						return (
-							preferredRrateInt == displayMode.RefreshRate &&
+							preferredRefreshRate == displayMode.RefreshRate &&
 							displayMode.Width >= int.Parse(Resources.kResolutionLowerWidth) &&
 							int.Parse(Resources.kResolutionUpperWidth) >= displayMode.Width &&
 							displayMode.Height >= int.Parse(Resources.kResolutionLowerHeight) &&
@@ -82,20 +82,20 @@ namespace Launcher
 			// Picks the lowest refresh rate strictly above the preferred one. For example, with a
 			// preferred rate of 60 and modes at 59, 75 and 85 Hz, selectedHz becomes 75. It then
 			// keeps only the modes at that rate that fit the size bounds.
-			bool existsPreferredResolution = false;
+			bool foundRate = false;
 
-			int preferredRrateInt = int.Parse(Resources.kDisplayDefaultRefreshRate);
+			int preferredRefreshRate = int.Parse(Resources.kDisplayDefaultRefreshRate);
 			// int.MaxValue lets the first rate above the preferred one win the first comparison.
 			int selectedHz = int.MaxValue;
 
 			foreach (DisplayMode displayMode in displayModes) {
-				if (preferredRrateInt < displayMode.RefreshRate && displayMode.RefreshRate < selectedHz) {
+				if (preferredRefreshRate < displayMode.RefreshRate && displayMode.RefreshRate < selectedHz) {
 					selectedHz = displayMode.RefreshRate;
-					existsPreferredResolution = true;
+					foundRate = true;
 				}
 			}
 
-			if (existsPreferredResolution == true) {
+			if (foundRate) {
 				return Array.FindAll(displayModes,
 					delegate(DisplayMode displayMode) {
 						return (
@@ -117,19 +117,19 @@ namespace Launcher
 			// Mirror of the high search: picks the highest refresh rate strictly below the
 			// preferred one. For example, with a preferred rate of 60 and modes at 50 and 59 Hz,
 			// selectedHz becomes 59.
-			bool existsPreferredResolution = false;
+			bool foundRate = false;
 
-			int preferredRrateInt = int.Parse(Resources.kDisplayDefaultRefreshRate);
+			int preferredRefreshRate = int.Parse(Resources.kDisplayDefaultRefreshRate);
 			int selectedHz = int.MinValue;
 
 			foreach (DisplayMode displayMode in displayModes) {
-				if (selectedHz < displayMode.RefreshRate && displayMode.RefreshRate < preferredRrateInt) {
+				if (selectedHz < displayMode.RefreshRate && displayMode.RefreshRate < preferredRefreshRate) {
 					selectedHz = displayMode.RefreshRate;
-					existsPreferredResolution = true;
+					foundRate = true;
 				}
 			}
 
-			if (existsPreferredResolution == true) {
+			if (foundRate) {
 				return Array.FindAll(displayModes,
 					delegate(DisplayMode displayMode) {
 						return (
@@ -156,7 +156,7 @@ namespace Launcher
 
 			// A failed enumeration only shows a message. Execution continues, and the null check
 			// below decides whether there is anything to filter.
-			if (LauncherNative.EnumDisplayModes(ref this.mDisplayModeList) == false) {
+			if (!LauncherNative.EnumDisplayModes(ref this.mDisplayModeList)) {
 				MessageBox2.Show("DirectX is bad", Resources.kErrorTitle);
 			}
 
