@@ -102,7 +102,7 @@ namespace App
             }
 
             Rectangle rect = ClientRectangle;        // book body
-            Rectangle rect2 = DisplayRectangle;      // tabs
+            Rectangle pageRect = DisplayRectangle;   // pages
 
             using (Brush brush = CreateFillBrush()) {
                 graphics.FillRectangle(brush, rect);
@@ -110,10 +110,10 @@ namespace App
 
             // Widens the page rectangle by the 3D border width so the border line is drawn around
             // the page area, not on top of it.
-            int num = SystemInformation.Border3DSize.Width;
+            int borderWidth = SystemInformation.Border3DSize.Width;
             using (Pen pen = CreateBorderPen()) {
-                rect2.Inflate(num, num);
-                graphics.DrawRectangle(pen, rect2);
+                pageRect.Inflate(borderWidth, borderWidth);
+                graphics.DrawRectangle(pen, pageRect);
             }
 
             for (int i = 0; i < TabCount; i++) {
@@ -124,19 +124,19 @@ namespace App
         internal void PaintTab(Graphics graphics, TabPage page, int index)
         {
             Rectangle rect = GetTabRect(index);        // tab header
-            RectangleF r = GetTabRect(index);          // tab header
+            RectangleF textRect = GetTabRect(index);   // tab header
             // Both corners are cut 3 px across and 3 px down. For a tab 0..80 wide the top edge
             // runs from x=3 to x=77.
             int radius = 3;                           // デフォルトより若干崩す
-            int num = 3;                              //     〃
+            int cutHeight = 3;                        //     〃
 
             Point[] points = new Point[7];
             if (TabAlignment.Top == HeaderAlignment) {
                 points[0] = new Point(rect.Left, rect.Bottom);
-                points[1] = new Point(rect.Left, rect.Top + num);
+                points[1] = new Point(rect.Left, rect.Top + cutHeight);
                 points[2] = new Point(rect.Left + radius, rect.Top);
                 points[3] = new Point(rect.Right - radius, rect.Top);
-                points[4] = new Point(rect.Right, rect.Top + num);
+                points[4] = new Point(rect.Right, rect.Top + cutHeight);
                 points[5] = new Point(rect.Right, rect.Bottom);
                 // The last point repeats the first, closing the outline back at the bottom-left
                 // corner.
@@ -145,10 +145,10 @@ namespace App
             else {
                 points[0] = new Point(rect.Left, rect.Top);
                 points[1] = new Point(rect.Right, rect.Top);
-                points[2] = new Point(rect.Right, rect.Bottom - num);
+                points[2] = new Point(rect.Right, rect.Bottom - cutHeight);
                 points[3] = new Point(rect.Right - radius, rect.Bottom);
                 points[4] = new Point(rect.Left + radius, rect.Bottom);
-                points[5] = new Point(rect.Left, rect.Bottom - num);
+                points[5] = new Point(rect.Left, rect.Bottom - cutHeight);
                 points[6] = new Point(rect.Left, rect.Top);
             }
 
@@ -163,28 +163,28 @@ namespace App
             // Drawing two rows in the fill colour over the bottom border joins the selected tab to
             // the page below it.
             if (index == SelectedIndex) {
-                using (Pen pen2 = CreateSelectedTabPen()) {
+                using (Pen pen = CreateSelectedTabPen()) {
                     switch (HeaderAlignment) {
                         case TabAlignment.Top:
-                            graphics.DrawLine(pen2, rect.Left + 1, rect.Bottom, rect.Right - 1, rect.Bottom);
-                            graphics.DrawLine(pen2, rect.Left + 1, rect.Bottom + 1, rect.Right - 1, rect.Bottom + 1);
+                            graphics.DrawLine(pen, rect.Left + 1, rect.Bottom, rect.Right - 1, rect.Bottom);
+                            graphics.DrawLine(pen, rect.Left + 1, rect.Bottom + 1, rect.Right - 1, rect.Bottom + 1);
                             break;
 
                         case TabAlignment.Bottom:
-                            graphics.DrawLine(pen2, rect.Left + 1, rect.Top, rect.Right - 1, rect.Top);
-                            graphics.DrawLine(pen2, rect.Left + 1, rect.Top - 1, rect.Right - 1, rect.Top - 1);
-                            graphics.DrawLine(pen2, rect.Left + 1, rect.Top - 2, rect.Right - 1, rect.Top - 2);
+                            graphics.DrawLine(pen, rect.Left + 1, rect.Top, rect.Right - 1, rect.Top);
+                            graphics.DrawLine(pen, rect.Left + 1, rect.Top - 1, rect.Right - 1, rect.Top - 1);
+                            graphics.DrawLine(pen, rect.Left + 1, rect.Top - 2, rect.Right - 1, rect.Top - 2);
                             break;
                     }
                 }
             }
 
-            using (Brush brush2 = CreateTextBrush())
+            using (Brush brush = CreateTextBrush())
             using (StringFormat format = new StringFormat {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center
                 }) {
-                graphics.DrawString(page.Text, Font, brush2, r, format);
+                graphics.DrawString(page.Text, Font, brush, textRect, format);
             }
         }
 
